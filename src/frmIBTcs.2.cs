@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using MelvinixCore;
 using static MelvinixCore.Inventories;
 using MelvinixDataLib;
-using MelvinixDataLib.InventoryDLLINQ;
+using static MelvinixDataLib.InventoryDLLINQ;
 using MelvinixPrinting;
 using melvinix;
 

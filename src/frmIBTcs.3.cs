@@ -23,7 +23,7 @@ using MelvinixCore;
 using System.Transactions;
 using System.Configuration;
 using DevExpress.Data;
-using System.Data.SqlClient;
+using System.Data.Common;
 
 namespace NorvoNor
 {
@@ -171,7 +171,7 @@ namespace NorvoNor
             }
         }
 
-        private bool ProcessIBTLines(List<TransfersIBTLine> lines, string transferNumber, string fromBranch, string toBranch, bool allowInterBranch, TransfersIBTHeader ibtHeader, SqlConnection conn)
+        private bool ProcessIBTLines(List<TransfersIBTLine> lines, string transferNumber, string fromBranch, string toBranch, bool allowInterBranch, TransfersIBTHeader ibtHeader, DbConnection conn)
         {
             foreach (TransfersIBTLine itemLine in lines)
             {
@@ -247,7 +247,7 @@ namespace NorvoNor
             return true;
         }
 
-        private bool ProcessSerialNumbers(List<TransfersIBTSerialNumber> serials, string transferNumber, out bool isFirearmsInvolved, SqlConnection conn)
+        private bool ProcessSerialNumbers(List<TransfersIBTSerialNumber> serials, string transferNumber, out bool isFirearmsInvolved, DbConnection conn)
         {
             isFirearmsInvolved = false;
 
@@ -313,7 +313,7 @@ namespace NorvoNor
             return true;
         }
 
-        private bool UpdateHeaderAndFinancials(TransfersIBTHeader ibtHeader, string transferNumber, string branchCode, SqlConnection externalConn)
+        private bool UpdateHeaderAndFinancials(TransfersIBTHeader ibtHeader, string transferNumber, string branchCode, DbConnection externalConn)
         {
             try
             {
@@ -412,9 +412,10 @@ namespace NorvoNor
                 // scope and this one connection. Any exception before Complete rolls every one of
                 // them back.
                 using (TransactionScope scope = new TransactionScope())
-                using (var conn = new SqlConnection(ConfigurationManager
-                    .ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString))
+                using (var conn = DbProviderFactories.GetFactory(ConfigurationManager
+                    .ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ProviderName).CreateConnection())
                 {
+                    conn.ConnectionString = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
                     conn.Open();
 
                     bool linesOk = ProcessIBTLines(currentLines, IBTH.IBTNumber, BCode, ToBCode, AllowInterBranch, IBTH, conn);

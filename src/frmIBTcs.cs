@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using MelvinixPrinting;
-using MelvinixCore.Inventories;
+using static MelvinixCore.Inventories;
 using MelvinixInterBranch.Classes;
 
 namespace NorvoNor

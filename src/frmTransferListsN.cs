@@ -6,7 +6,6 @@ using System;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using MelvinixCommon;
 using MelvinixCore;
 
 namespace NorvoNor

@@ -12,6 +12,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using MelvinixDataLib;
+using NorvoNor.Classes;
 
 namespace NorvoNor.Data
 {
