@@ -8,7 +8,6 @@ using MelvinixTasks;
 using System.Data.Linq;
 using System.Windows.Forms;
 
-using NorvoNor.Properties;
 using MelvinixFAC;
 
 namespace NorvoNor

@@ -52,8 +52,7 @@ namespace NorvoNor
             IWTNumber = tmpSplit[0];
             PoolField = Convert.ToInt32(tmpSplit[1]);
 
-            bsIWTHeader.AddNew();
-            IWTH = (TransfersIWTHeader)bsIWTHeader.Current;
+            IWTH = new TransfersIWTHeader();
             IWTH.IWTNumber = IWTNumber;
             IWTH.IWTDate = DateTime.Now;
             IWTH.WarehouseFrom = melvinix.PubClass.PMyDefaultWH;
@@ -65,6 +64,7 @@ namespace NorvoNor
             IWTH.StockList = "";
             IWTH.GRVNumber = "";
             IWTH.Notes = "";
+            bsIWTHeader.DataSource = IWTH;
             lblStatus.Text = "NEW";
         }
 

@@ -6,7 +6,6 @@ using System.Drawing;
 namespace DevExpress.Utils
 {
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
 
     public partial class AppearanceObject
     {

@@ -3,6 +3,7 @@
 // "EditValue" works both ways; KeyDown, KeyUp and KeyPress are the inner control's; the settings
 // live in Properties (a RepositoryItem), applied again on every change.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -26,6 +27,49 @@ namespace DevExpress.XtraEditors
             properties.PropertiesChanged += (s, e) => ApplyProperties();
             SetStyle(ControlStyles.Selectable, false);
             Size = new Size(100, 20);
+            DataBindings.CollectionChanged += (s, e) => WatchSources();
+        }
+
+        readonly List<BindingSource> watched = new List<BindingSource>();
+
+        /// <summary>
+        /// Reads an "EditValue" binding again when its BindingSource's current item reports a
+        /// change of the bound property, or the current item changes: under Mono the binding itself
+        /// does not (its BindingList and ResetCurrentItem leave the controls as they were).
+        /// </summary>
+        void WatchSources()
+        {
+            foreach (Binding b in DataBindings)
+            {
+                if (b.PropertyName != "EditValue" || !(b.DataSource is BindingSource bs) || watched.Contains(bs)) continue;
+                watched.Add(bs);
+                INotifyPropertyChanged item = null;
+                PropertyChangedEventHandler changed = (o, e) => ReadFrom(bs, e.PropertyName);
+                EventHandler current = (o, e) =>
+                {
+                    if (item != null) item.PropertyChanged -= changed;
+                    item = bs.Position >= 0 && bs.Position < bs.Count ? bs.List[bs.Position] as INotifyPropertyChanged : null;
+                    if (item != null) item.PropertyChanged += changed;
+                    ReadFrom(bs, null);
+                };
+                bs.CurrentChanged += current;
+                bs.CurrentItemChanged += current;
+                bs.ListChanged += (o, e) => current(o, e);
+                current(bs, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>Takes the value of the "EditValue" bindings back from their data source (as the type stored there).</summary>
+        protected void ReadBindings() => ReadFrom(null, null);
+
+        void ReadFrom(BindingSource bs, string property)
+        {
+            if (writing) return;
+            foreach (Binding b in DataBindings)
+                if (b.PropertyName == "EditValue" && b.DataSource is BindingSource source && (bs == null || source == bs)
+                    && source.Position >= 0 && source.Position < source.Count && b.IsBinding
+                    && (string.IsNullOrEmpty(property) || property == b.BindingMemberInfo.BindingField))
+                    b.ReadValue();
         }
 
         protected virtual RepositoryItem CreateProperties() => new RepositoryItem();
@@ -80,6 +124,11 @@ namespace DevExpress.XtraEditors
                 foreach (Binding b in DataBindings)
                     if (b.PropertyName == "EditValue" && b.DataSourceUpdateMode != DataSourceUpdateMode.Never) b.WriteValue();
             }
+            catch (ArgumentException)
+            {
+                // Text the field cannot take (yet: "-" on the way to "-5"; Mono's binding throws
+                // rather than reporting it) stays in the box; leaving it shows the stored value.
+            }
             finally { writing = false; }
         }
 
@@ -114,8 +163,5 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
 
         public new bool Focus() => inner != null ? inner.Focus() : base.Focus();
-        public override bool Focused => inner != null ? inner.Focused : base.Focused;
-
-        public void SelectAll() { if (inner is TextBoxBase t) t.SelectAll(); }
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the DevExpress.XtraEditors editors (TextEdit, MemoEdit, ButtonEdit, ComboBoxEdit,
 // DateEdit, CheckEdit, LookUpEdit), each a BaseEdit over the WinForms control doing the same work.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -22,7 +21,7 @@ namespace DevExpress.XtraEditors
             Inner = Box;
             Box.TextChanged += (s, e) => SetValueFromUser(Box.Text);
             Box.Enter += (s, e) => { editing = true; ShowValue(); };
-            Box.Leave += (s, e) => { editing = false; ShowValue(); };
+            Box.Leave += (s, e) => { editing = false; ReadBindings(); ShowValue(); };
         }
 
         protected override RepositoryItem CreateProperties() => new RepositoryItemTextEdit();

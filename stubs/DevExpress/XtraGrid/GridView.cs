@@ -41,7 +41,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         readonly Dictionary<GridColumn, Label> footers = new Dictionary<GridColumn, Label>();
         PropertyDescriptorCollection props = PropertyDescriptorCollection.Empty;
         object dataSource;
-        IList list = new object[0];
         BindingSource bindingSource;
         int focused = GridControl.InvalidRowHandle;
         bool dirty = true, columnsDirty = true, filling;
@@ -140,6 +139,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Shows the column summaries in the footer again.</summary>
         public void UpdateTotalSummary()
         {
+            EnsureRows();
             foreach (KeyValuePair<GridColumn, Label> f in footers) f.Value.Text = SummaryText(f.Key);
         }
 
@@ -193,6 +193,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
             Invalidate(e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged);
+            // A bound grid's currency follows an added row (Mono's BindingSource.AddNew leaves it behind).
+            if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex < bindingSource.Count) bindingSource.Position = e.NewIndex;
         }
 
         void BindingSource_PositionChanged(object sender, EventArgs e)
@@ -217,7 +219,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             filling = true;
             try
             {
-                list = dataSource == null ? new object[0] : (ListBindingHelper.GetList(dataSource) as IList ?? new object[0]);
+                IList list = dataSource == null ? new object[0] : (ListBindingHelper.GetList(dataSource) as IList ?? new object[0]);
                 if (columnsDirty)
                 {
                     props = ItemProperties(dataSource, list);
@@ -292,7 +294,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         // ----------------------------------------------------------------- focus
 
-        void Focus(int handle, bool raise = false)
+        void Focus(int handle, bool refreshed = false)
         {
             int previous = focused;
             focused = handle;
@@ -313,11 +315,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     finally { filling = false; }
                 }
             }
-            if (previous != handle || raise)
-            {
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
-                GridControl?.MasterRowFocused(this);
-            }
+            if (previous != handle) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
+            if (previous != handle || refreshed) GridControl?.MasterRowFocused(this);
         }
 
         // ----------------------------------------------------------------- the DataGridView
@@ -359,7 +358,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.CellContentClick += Grid_CellContentClick;
                 grid.CellMouseClick += Grid_CellMouseClick;
                 grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
-                grid.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
                 grid.DataError += (s, e) => e.ThrowException = false;
                 grid.ColumnWidthChanged += (s, e) => LayoutBars();
                 grid.Scroll += (s, e) => LayoutBars();
@@ -381,11 +379,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Type type = p == null ? typeof(object) : Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                 DataGridViewColumn column;
                 if (c.ColumnEdit is RepositoryItemLookUpEdit lookUp)
-                    column = new DataGridViewComboBoxColumn
-                    {
-                        DataSource = lookUp.GetRows(), DisplayMember = lookUp.DisplayMember, ValueMember = lookUp.ValueMember,
-                        DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing
-                    };
+                {
+                    // The drop-down lists the display texts; the cell holds the text of its value.
+                    DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
+                    combo.Items.AddRange(lookUp.GetRows().Cast<object>().Select(r => (object)Convert.ToString(RepositoryItemLookUpEdit.GetMember(r, lookUp.DisplayMember))).ToArray());
+                    column = combo;
+                }
                 else if (c.ColumnEdit is RepositoryItemButtonEdit) column = new DataGridViewButtonColumn();
                 else if (type == typeof(bool)) column = new DataGridViewCheckBoxColumn();
                 else column = new DataGridViewTextBoxColumn();
@@ -393,7 +392,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 column.Width = Math.Max(c.Width, 5);
                 column.ToolTipText = c.ToolTip;
                 column.SortMode = DataGridViewColumnSortMode.NotSortable;
-                column.ValueType = column is DataGridViewButtonColumn ? typeof(string) : type;
+                column.ValueType = column is DataGridViewButtonColumn || column is DataGridViewComboBoxColumn ? typeof(string) : type;
                 column.Tag = c;
                 if ((type.IsPrimitive && type != typeof(bool)) || type == typeof(decimal))
                     column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -440,6 +439,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                         RepositoryItemButtonEdit edit = (RepositoryItemButtonEdit)c.ColumnEdit;
                         value = text != "" ? text : edit.Buttons.Count > 0 ? edit.Buttons[0].DisplayText : "...";
                     }
+                    if (c.ColumnEdit is RepositoryItemLookUpEdit lookUp) value = lookUp.GetDisplayText(value);
                     grid.Rows[handle].Cells[column.Index].Value = value;
                 }
             }
@@ -527,7 +527,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn c = (GridColumn)grid.Columns[e.ColumnIndex].Tag;
             PropertyDescriptor p = props.Find(c.FieldName, false);
             if (p == null || p.IsReadOnly) return;
-            object value = ConvertTo(grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value, p.PropertyType);
+            object value = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            if (c.ColumnEdit is RepositoryItemLookUpEdit lookUp)
+            {
+                object chosen = lookUp.GetRows().Cast<object>().FirstOrDefault(r =>
+                    Convert.ToString(RepositoryItemLookUpEdit.GetMember(r, lookUp.DisplayMember)) == Convert.ToString(value));
+                if (chosen == null) return;
+                value = RepositoryItemLookUpEdit.GetMember(chosen, lookUp.ValueMember);
+            }
+            value = ConvertTo(value, p.PropertyType);
+            if (Equals(value, p.GetValue(rows[e.RowIndex]))) return;
             p.SetValue(rows[e.RowIndex], value);
             ShowRow(e.RowIndex);
             UpdateTotalSummary();
@@ -551,7 +560,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex));
         }
 
-        /// <summary>The DataGridView of a view: Enter reaches the view's KeyDown before the grid moves on.</summary>
+        /// <summary>The DataGridView of a view: keys reach the view's KeyDown first; a handled key goes no further.</summary>
         partial class ViewGrid : DataGridView
         {
             readonly GridView view;
@@ -566,6 +575,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (e.Handled) return true;
                 }
                 return base.ProcessDialogKey(keyData);
+            }
+
+            protected override void OnKeyDown(KeyEventArgs e)
+            {
+                view.KeyDown?.Invoke(view, e);
+                if (!e.Handled) base.OnKeyDown(e);
             }
         }
     }

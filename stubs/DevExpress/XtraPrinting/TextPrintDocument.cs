@@ -1,7 +1,6 @@
 // Stand-in for the DevExpress printing engine (DevExpress.XtraPrinting): a PrintDocument whose
-// pages are lines of positioned text (the grid's rows, a report's bands), and a preview window
-// that draws those pages itself, so a preview needs no installed printer (Mono's
-// PrintPreviewDialog refuses to draw without one). The document itself prints on any printer.
+// pages are lines of positioned text (the grid's rows, a report's bands), and the print preview
+// dialog that shows them, also where no printer is installed.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -70,17 +69,23 @@ namespace DevExpress.XtraPrinting
         }
     }
 
-    /// <summary>A window showing the pages of a PrintDocument, drawn on A4 sheets at 100 dots an inch.</summary>
-    public partial class PagePreviewForm : Form
+    /// <summary>
+    /// The WinForms print preview dialog over a PrintDocument. Without an installed printer its page
+    /// control cannot draw (Mono's page settings throw "No printers are installed"), so the pages
+    /// are then drawn here on A4 sheets at 100 dots an inch and shown in the dialog in its place.
+    /// </summary>
+    public partial class PagePreviewForm : PrintPreviewDialog
     {
+        readonly Panel pages = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
+
         public PagePreviewForm(PrintDocument document)
         {
             Text = "Print preview - " + document.DocumentName;
-            Size = new Size(900, 760);
-            StartPosition = FormStartPosition.CenterParent;
-            ShowInTaskbar = false;
-            Panel pages = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
+            ClientSize = new Size(880, 700);
+            if (document.PrinterSettings.IsValid) { Document = document; return; }
+            PrintPreviewControl.Visible = false;
             Controls.Add(pages);
+            pages.BringToFront();
             foreach (Bitmap page in DrawPages(document))
                 pages.Controls.Add(new PictureBox { Image = page, Size = page.Size, Location = new Point(20, 10 + pages.Controls.Count * (page.Height + 10)) });
             Text += " (" + pages.Controls.Count + (pages.Controls.Count == 1 ? " page)" : " pages)");
@@ -116,7 +121,7 @@ namespace DevExpress.XtraPrinting
         protected override void Dispose(bool disposing)
         {
             if (disposing)
-                foreach (Control c in Controls[0].Controls) ((PictureBox)c).Image.Dispose();
+                foreach (Control c in pages.Controls) ((PictureBox)c).Image.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -53,7 +53,7 @@ namespace DevExpress.XtraReports.UI
         /// <summary>The report laid out as text pages.</summary>
         public TextPrintDocument CreateDocument()
         {
-            TextPrintDocument document = new TextPrintDocument { DocumentName = Name };
+            TextPrintDocument document = new TextPrintDocument { DocumentName = Name != "" ? Name : GetType().Name };
             IList rows = DataSource == null ? new object[0] : (ListBindingHelper.GetList(DataSource, DataMember) as IList ?? new object[0]);
             foreach (Band band in Bands.Where(b => b is ReportHeaderBand || b is PageHeaderBand)) document.Lines.Add(Line(band, null));
             foreach (object row in rows)

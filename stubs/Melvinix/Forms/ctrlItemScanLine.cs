@@ -12,7 +12,7 @@ namespace MelvinixCore.UserControls
 {
     public class ctrlItemScanLine : UserControl
     {
-        public TextBox txtScanLine = new TextBox();
+        public TextBox txtScanLine = new ScanTextBox();
         public InventoryDLLINQ.ItemScannedLine ISCLine = new InventoryDLLINQ.ItemScannedLine();
         /// <summary>A serial item may be taken by its item code, without a serial number.</summary>
         public bool AllowSerialItemSelect;
@@ -89,6 +89,16 @@ namespace MelvinixCore.UserControls
             ISCLine = line;
             txtScanLine.Text = "";
             txtScanLine.Enabled = false;
+        }
+
+        /// <summary>
+        /// A text box whose EnabledChanged follows only its own Enabled. Mono disables the other forms
+        /// while a dialog is open (Windows does not), and their controls' EnabledChanged would look like
+        /// a scanned line to the screens.
+        /// </summary>
+        class ScanTextBox : TextBox
+        {
+            protected override void OnParentEnabledChanged(EventArgs e) { }
         }
     }
 }

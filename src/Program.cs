@@ -1,0 +1,19 @@
+/*
+ * The start: runs the transfers main window.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace NorvoNor
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new frmMainTransfers());
+        }
+    }
+}
