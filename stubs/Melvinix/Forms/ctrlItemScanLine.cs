@@ -36,7 +36,7 @@ namespace MelvinixCore.UserControls
             e.SuppressKeyPress = true;
 
             // The code is an item code, else an alias, else the serial number of a serial item.
-            string item = code, alias = "", serial = "", warehouse = PubClass.PMyDefaultWH, faRegId = "0";
+            string alias = "", serial = "", warehouse = PubClass.PMyDefaultWH, faRegId = "0";
             var found = DbCommands.Query(null, "SELECT ItemCode FROM Inventory WHERE UPPER(ItemCode) = UPPER(@code)",
                 r => Convert.ToString(r[0]), "@code", code).FirstOrDefault();
             if (found == null)
@@ -57,7 +57,7 @@ namespace MelvinixCore.UserControls
                 txtScanLine.SelectAll();
                 return;
             }
-            item = found;
+            string item = found;
 
             var line = DbCommands.Query(null,
                 "SELECT Description, SerialItem, AliasItem, LRCost, SDCost, TaxPercentage FROM Inventory WHERE ItemCode = @item",
