@@ -12,7 +12,6 @@ namespace NorvoNor
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new frmMainTransfers());
         }
     }

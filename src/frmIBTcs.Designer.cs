@@ -383,6 +383,9 @@ namespace NorvoNor
             // bsTransfersIBTLines
             // 
             this.bsTransfersIBTLines.DataSource = typeof(NorvoNor.TransfersIBTLine);
+            // Mono's CurrencyManager raises ItemChanged for added and removed lines only, not for a
+            // changed line as .NET's does; Refresh raises it, so the totals follow every change.
+            this.bsTransfersIBTLines.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) this.bsTransfersIBTLines.CurrencyManager.Refresh(); };
             // 
             // gvSILines
             // 

@@ -96,7 +96,7 @@ public class frmTransferRequest : XtraForm
     {
         InitializeComponent();
         ISL.txtScanLine.EnabledChanged += txtScanLine_EnabledChanged;
-        bsTransferRequestLine.CurrencyManager.ItemChanged += CurrencyManager_ItemChanged;
+        bsTransferRequestLine.ListChanged += CurrencyManager_ItemChanged;
     }
 
     /// <summary>
@@ -402,10 +402,10 @@ public class frmTransferRequest : XtraForm
     /// rows' stored Total. Index -1 means the whole list was reset (clear or rebind), so it is
     /// skipped. Loaded requests that are Closed keep their stored total.
     /// </summary>
-    private void CurrencyManager_ItemChanged(object sender, ItemChangedEventArgs e)
+    private void CurrencyManager_ItemChanged(object sender, ListChangedEventArgs e)
     {            
         if (e == null) return;
-        if (e.Index == -1)
+        if (e.NewIndex == -1)
             return;
 
         if (!Closed)

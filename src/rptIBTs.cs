@@ -50,7 +50,7 @@ namespace NorvoNor
                 TextAlignment align = columns[i, 2] == "{0:n2}" ? TextAlignment.TopRight : TextAlignment.TopLeft;
                 headings.Controls.Add(new XRLabel { Text = columns[i, 0], LocationF = new PointF(x, 0), SizeF = new SizeF(width, 20), Font = bold, TextAlignment = align });
                 detail.Controls.Add(Label(columns[i, 1], columns[i, 2], x, width, align, null));
-                x += width;
+                x += width + 10;
             }
             Bands.Add(title);
             Bands.Add(headings);
