@@ -332,7 +332,7 @@ namespace NorvoNor
 				}
 			}
 		}
-		[Column(Storage="_Colour", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		[Column(Storage="_Colour", DbType="NVarChar(50)")]
 		public string Colour
 		{
 			get
@@ -349,7 +349,7 @@ namespace NorvoNor
 				}
 			}
 		}
-		[Column(Storage="_Size", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		[Column(Storage="_Size", DbType="NVarChar(50)")]
 		public string Size
 		{
 			get
@@ -366,7 +366,7 @@ namespace NorvoNor
 				}
 			}
 		}
-		[Column(Storage="_AliasItemcode", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		[Column(Storage="_AliasItemcode", DbType="NVarChar(50)")]
 		public string AliasItemcode
 		{
 			get

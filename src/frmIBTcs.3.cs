@@ -434,6 +434,7 @@ namespace NorvoNor
                     // outside the transaction and is not rolled back if it fails.
                     scope.Complete();
                 }
+                TDB.Refresh(RefreshMode.KeepCurrentValues, IBTH);
 
                 if (IsFromTRequest)
                 {

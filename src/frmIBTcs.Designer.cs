@@ -178,7 +178,7 @@ namespace NorvoNor
             this.groupControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.groupControl1.Location = new System.Drawing.Point(0, 0);
             this.groupControl1.Name = "groupControl1";
-            this.groupControl1.Size = new System.Drawing.Size(1180, 156);
+            this.groupControl1.Size = new System.Drawing.Size(1000, 156);
             this.groupControl1.TabIndex = 0;
             this.groupControl1.Text = "Customer";
             // 
@@ -338,7 +338,7 @@ namespace NorvoNor
             // 
             this.lblStatus.Appearance.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Bold);
             this.lblStatus.Appearance.Options.UseFont = true;
-            this.lblStatus.Location = new System.Drawing.Point(900, 28);
+            this.lblStatus.Location = new System.Drawing.Point(890, 28);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new System.Drawing.Size(40, 23);
             this.lblStatus.TabIndex = 17;
@@ -350,7 +350,7 @@ namespace NorvoNor
             this.xtraTabControl1.Location = new System.Drawing.Point(0, 156);
             this.xtraTabControl1.Name = "xtraTabControl1";
             this.xtraTabControl1.SelectedTabPage = this.xtraTabPage1;
-            this.xtraTabControl1.Size = new System.Drawing.Size(1180, 404);
+            this.xtraTabControl1.Size = new System.Drawing.Size(1000, 334);
             this.xtraTabControl1.TabIndex = 1;
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.xtraTabPage1,
@@ -361,7 +361,7 @@ namespace NorvoNor
             this.xtraTabPage1.Controls.Add(this.dgSILines);
             this.xtraTabPage1.Controls.Add(this.pnlScanLine);
             this.xtraTabPage1.Name = "xtraTabPage1";
-            this.xtraTabPage1.Size = new System.Drawing.Size(1174, 376);
+            this.xtraTabPage1.Size = new System.Drawing.Size(994, 306);
             this.xtraTabPage1.Text = "Line Items";
             // 
             // dgSILines
@@ -375,7 +375,7 @@ namespace NorvoNor
             this.bbtnDelete,
             this.bbtnPartNumber,
             this.leDefaultExpAccount});
-            this.dgSILines.Size = new System.Drawing.Size(1174, 336);
+            this.dgSILines.Size = new System.Drawing.Size(994, 266);
             this.dgSILines.TabIndex = 0;
             this.dgSILines.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvSILines});
@@ -646,9 +646,9 @@ namespace NorvoNor
             // pnlScanLine
             // 
             this.pnlScanLine.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlScanLine.Location = new System.Drawing.Point(0, 336);
+            this.pnlScanLine.Location = new System.Drawing.Point(0, 266);
             this.pnlScanLine.Name = "pnlScanLine";
-            this.pnlScanLine.Size = new System.Drawing.Size(1174, 40);
+            this.pnlScanLine.Size = new System.Drawing.Size(994, 40);
             this.pnlScanLine.TabIndex = 1;
             // 
             // xtraTabPage2
@@ -656,7 +656,7 @@ namespace NorvoNor
             this.xtraTabPage2.Controls.Add(this.gridControl1);
             this.xtraTabPage2.Controls.Add(this.panelControl2);
             this.xtraTabPage2.Name = "xtraTabPage2";
-            this.xtraTabPage2.Size = new System.Drawing.Size(1174, 376);
+            this.xtraTabPage2.Size = new System.Drawing.Size(994, 306);
             this.xtraTabPage2.Text = "Serial Items";
             // 
             // gridControl1
@@ -669,7 +669,7 @@ namespace NorvoNor
             this.gridControl1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.bbtnPartNumberSer,
             this.bbtnSerialNumber});
-            this.gridControl1.Size = new System.Drawing.Size(1174, 340);
+            this.gridControl1.Size = new System.Drawing.Size(994, 270);
             this.gridControl1.TabIndex = 0;
             this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvSerialItems});
@@ -789,9 +789,9 @@ namespace NorvoNor
             this.panelControl2.Controls.Add(this.lblFANotDispatched);
             this.panelControl2.Controls.Add(this.btnDispatchAll);
             this.panelControl2.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelControl2.Location = new System.Drawing.Point(0, 340);
+            this.panelControl2.Location = new System.Drawing.Point(0, 270);
             this.panelControl2.Name = "panelControl2";
-            this.panelControl2.Size = new System.Drawing.Size(1174, 36);
+            this.panelControl2.Size = new System.Drawing.Size(994, 36);
             this.panelControl2.TabIndex = 1;
             // 
             // lblFANotDispatched
@@ -810,7 +810,7 @@ namespace NorvoNor
             // btnDispatchAll
             // 
             this.btnDispatchAll.Dock = System.Windows.Forms.DockStyle.Right;
-            this.btnDispatchAll.Location = new System.Drawing.Point(1052, 2);
+            this.btnDispatchAll.Location = new System.Drawing.Point(872, 2);
             this.btnDispatchAll.Name = "btnDispatchAll";
             this.btnDispatchAll.Size = new System.Drawing.Size(120, 32);
             this.btnDispatchAll.TabIndex = 1;
@@ -834,9 +834,9 @@ namespace NorvoNor
             this.panelControl4.Controls.Add(this.labelControl14);
             this.panelControl4.Controls.Add(this.txtInclusive);
             this.panelControl4.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelControl4.Location = new System.Drawing.Point(0, 560);
+            this.panelControl4.Location = new System.Drawing.Point(0, 490);
             this.panelControl4.Name = "panelControl4";
-            this.panelControl4.Size = new System.Drawing.Size(1180, 110);
+            this.panelControl4.Size = new System.Drawing.Size(1000, 110);
             this.panelControl4.TabIndex = 2;
             // 
             // labelControl18
@@ -852,12 +852,12 @@ namespace NorvoNor
             this.meNotes.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsTransfersIBTHeader, "Notes", true));
             this.meNotes.Location = new System.Drawing.Point(8, 24);
             this.meNotes.Name = "meNotes";
-            this.meNotes.Size = new System.Drawing.Size(360, 78);
+            this.meNotes.Size = new System.Drawing.Size(300, 78);
             this.meNotes.TabIndex = 1;
             // 
             // labelControl4
             // 
-            this.labelControl4.Location = new System.Drawing.Point(380, 6);
+            this.labelControl4.Location = new System.Drawing.Point(320, 6);
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Size = new System.Drawing.Size(63, 13);
             this.labelControl4.TabIndex = 2;
@@ -866,14 +866,14 @@ namespace NorvoNor
             // meCancelNote
             // 
             this.meCancelNote.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsTransfersIBTHeader, "CancelReason", true));
-            this.meCancelNote.Location = new System.Drawing.Point(380, 24);
+            this.meCancelNote.Location = new System.Drawing.Point(320, 24);
             this.meCancelNote.Name = "meCancelNote";
-            this.meCancelNote.Size = new System.Drawing.Size(300, 78);
+            this.meCancelNote.Size = new System.Drawing.Size(280, 78);
             this.meCancelNote.TabIndex = 3;
             // 
             // labelControl2
             // 
-            this.labelControl2.Location = new System.Drawing.Point(692, 6);
+            this.labelControl2.Location = new System.Drawing.Point(612, 6);
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new System.Drawing.Size(56, 13);
             this.labelControl2.TabIndex = 4;
@@ -881,7 +881,7 @@ namespace NorvoNor
             // 
             // leGRVNumbers
             // 
-            this.leGRVNumbers.Location = new System.Drawing.Point(692, 24);
+            this.leGRVNumbers.Location = new System.Drawing.Point(612, 24);
             this.leGRVNumbers.Name = "leGRVNumbers";
             this.leGRVNumbers.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -898,7 +898,7 @@ namespace NorvoNor
             // 
             // btnImportGRV
             // 
-            this.btnImportGRV.Location = new System.Drawing.Point(692, 50);
+            this.btnImportGRV.Location = new System.Drawing.Point(612, 50);
             this.btnImportGRV.Name = "btnImportGRV";
             this.btnImportGRV.Size = new System.Drawing.Size(160, 24);
             this.btnImportGRV.TabIndex = 6;
@@ -908,7 +908,7 @@ namespace NorvoNor
             // labelControl3
             // 
             this.labelControl3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelControl3.Location = new System.Drawing.Point(990, 27);
+            this.labelControl3.Location = new System.Drawing.Point(810, 27);
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.Size = new System.Drawing.Size(50, 13);
             this.labelControl3.TabIndex = 7;
@@ -918,7 +918,7 @@ namespace NorvoNor
             // 
             this.txtExclusive.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtExclusive.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsTransfersIBTHeader, "Exclusive", true));
-            this.txtExclusive.Location = new System.Drawing.Point(1060, 24);
+            this.txtExclusive.Location = new System.Drawing.Point(880, 24);
             this.txtExclusive.Name = "txtExclusive";
             this.txtExclusive.Properties.DisplayFormat.FormatString = "n2";
             this.txtExclusive.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -929,7 +929,7 @@ namespace NorvoNor
             // labelControl16
             // 
             this.labelControl16.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelControl16.Location = new System.Drawing.Point(990, 51);
+            this.labelControl16.Location = new System.Drawing.Point(810, 51);
             this.labelControl16.Name = "labelControl16";
             this.labelControl16.Size = new System.Drawing.Size(19, 13);
             this.labelControl16.TabIndex = 9;
@@ -939,7 +939,7 @@ namespace NorvoNor
             // 
             this.txtVAT.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtVAT.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsTransfersIBTHeader, "VAT", true));
-            this.txtVAT.Location = new System.Drawing.Point(1060, 48);
+            this.txtVAT.Location = new System.Drawing.Point(880, 48);
             this.txtVAT.Name = "txtVAT";
             this.txtVAT.Properties.DisplayFormat.FormatString = "n2";
             this.txtVAT.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -950,7 +950,7 @@ namespace NorvoNor
             // labelControl14
             // 
             this.labelControl14.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelControl14.Location = new System.Drawing.Point(990, 75);
+            this.labelControl14.Location = new System.Drawing.Point(810, 75);
             this.labelControl14.Name = "labelControl14";
             this.labelControl14.Size = new System.Drawing.Size(47, 13);
             this.labelControl14.TabIndex = 11;
@@ -960,7 +960,7 @@ namespace NorvoNor
             // 
             this.txtInclusive.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtInclusive.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsTransfersIBTHeader, "Inclusive", true));
-            this.txtInclusive.Location = new System.Drawing.Point(1060, 72);
+            this.txtInclusive.Location = new System.Drawing.Point(880, 72);
             this.txtInclusive.Name = "txtInclusive";
             this.txtInclusive.Properties.DisplayFormat.FormatString = "n2";
             this.txtInclusive.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -983,9 +983,9 @@ namespace NorvoNor
             this.panelControl1.Controls.Add(this.btnEmail);
             this.panelControl1.Controls.Add(this.btnCloseCustForm);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelControl1.Location = new System.Drawing.Point(0, 670);
+            this.panelControl1.Location = new System.Drawing.Point(0, 600);
             this.panelControl1.Name = "panelControl1";
-            this.panelControl1.Size = new System.Drawing.Size(1180, 40);
+            this.panelControl1.Size = new System.Drawing.Size(1000, 40);
             this.panelControl1.TabIndex = 3;
             // 
             // btnSave
@@ -1107,7 +1107,7 @@ namespace NorvoNor
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1180, 710);
+            this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Controls.Add(this.xtraTabControl1);
             this.Controls.Add(this.panelControl4);
             this.Controls.Add(this.panelControl1);

@@ -84,11 +84,6 @@ namespace NorvoNor
         private void btnSave_Click(object sender, EventArgs e)
         {
             bsIWTHeader.EndEdit();
-            if (string.IsNullOrEmpty(IWTH.WarehouseTo) || IWTH.WarehouseTo == IWTH.WarehouseFrom)
-            {
-                XtraMessageBox.Show(this, "Choose two different warehouses.", "Save", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
             TDB.TransfersIWTHeaders.InsertOnSubmit(IWTH);
             TDB.SubmitChanges();
             // The number is marked used only once the header is stored.

@@ -52,9 +52,9 @@ CREATE TABLE TransfersIBTLine (
     Total FLOAT NOT NULL,
     Warehouse NVARCHAR(50) NOT NULL,
     IsAlias BIT NOT NULL,
-    Colour NVARCHAR(50) NOT NULL,
-    Size NVARCHAR(50) NOT NULL,
-    AliasItemcode NVARCHAR(50) NOT NULL,
+    Colour NVARCHAR(50),
+    Size NVARCHAR(50),
+    AliasItemcode NVARCHAR(50),
     CreditQty FLOAT NOT NULL);
 
 -- Serial numbers sent on IBTs (TransfersIBTSerialNumber.cs).
