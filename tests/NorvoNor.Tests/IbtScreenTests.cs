@@ -12,39 +12,53 @@ using Xunit;
 namespace NorvoNor.Tests;
 
 /// <summary>The IBT screen's jobs through its own buttons and handlers; the tests answer its dialogs.</summary>
-public class IbtScreenTests
+public class IbtScreenTests : IDisposable
 {
     const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
     readonly Queue<(string what, Action<Form> act)> answers = new();
+    readonly HashSet<Form> answered = new();
     readonly List<string> seen = new();
+    Timer timer;
+    int waited;
 
-    /// <summary>Once a modal form whose caption or type contains `what` is up: note its caption, act on it.</summary>
+    /// <summary>
+    /// Once a modal form whose caption or type contains `what` is up: note its caption, act on it. A dialog
+    /// not awaited is noted and cancelled after 5 s, so that a wrong turn fails rather than hangs.
+    /// </summary>
     void Answer(string what, Action<Form> act)
     {
         answers.Enqueue((what, act));
-        if (answers.Count == 1) Watch();
+        if (timer != null) return;
+        timer = new Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal && !answered.Contains(x));
+            if (f == null) return;
+            if (answers.Count > 0 && (f.Text + f.GetType().Name).Contains(answers.Peek().what))
+            {
+                answered.Add(f);
+                seen.Add(f.Text);
+                var (_, act) = answers.Dequeue();
+                f.BeginInvoke(new Action(() => act(f)));   // out of the Tick: Mono ticks no timer inside one
+                waited = 0;
+            }
+            else if (++waited > 50)
+            {
+                seen.Add("unexpected " + f.Text);
+                f.DialogResult = DialogResult.Cancel;
+                waited = 0;
+            }
+        };
+        timer.Start();
     }
 
     void Answer(string what, DialogResult result) => Answer(what, f => f.DialogResult = result);
 
-    /// <summary>A dialog other than the awaited one is cancelled after 5 s, so that a wrong turn fails rather than hangs.</summary>
-    void Watch()
+    public void Dispose()
     {
-        var timer = new Timer { Interval = 100 };
-        int waited = 0;
-        timer.Tick += (s, e) =>
-        {
-            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal && (x.Text + x.GetType().Name).Contains(answers.Peek().what));
-            Form other = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
-            if (f == null && other != null && ++waited > 50) { seen.Add("unexpected " + other.Text); other.DialogResult = DialogResult.Cancel; waited = 0; }
-            if (f == null) return;
-            timer.Dispose();
-            seen.Add(f.Text);
-            var (_, act) = answers.Dequeue();
-            if (answers.Count > 0) Watch();
-            f.BeginInvoke(new Action(() => act(f)));   // out of the Tick: Mono ticks no timer inside one
-        };
-        timer.Start();
+        timer?.Dispose();
+        Assert.Empty(answers);
+        Assert.DoesNotContain(seen, x => x.StartsWith("unexpected"));
     }
 
     static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);

@@ -1,5 +1,5 @@
 // Gives the test run fresh database files: before any test runs, the database files of the test
-// output folder (*.db, with any journal) are deleted once, so the SQL Server stand-in creates them
+// output folder (*.db, with any journal) and its print and mail folders are deleted once, so the SQL Server stand-in creates them
 // again from the schema scripts and the demo data.
 using System;
 using System.IO;
@@ -12,7 +12,11 @@ namespace NorvoNor.Tests
         [ModuleInitializer]
         internal static void DeleteFiles()
         {
-            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.db*")) File.Delete(file);
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string file in Directory.GetFiles(folder, "*.db*")) File.Delete(file);
+            // The printed pages and sent e-mails of an earlier run go too: the fresh data hands out the same numbers.
+            foreach (string output in new[] { "Printed", "Outbox" })
+                if (Directory.Exists(Path.Combine(folder, output))) Directory.Delete(Path.Combine(folder, output), true);
         }
     }
 }

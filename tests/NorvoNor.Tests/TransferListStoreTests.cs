@@ -22,7 +22,7 @@ namespace NorvoNor.Tests
                 Assert.All(onDay, r => Assert.Equal(day, r.IBTDate.Date));
 
                 var cpt = store.GetIbts(new TransferFilter { Party = "BRCPT" });
-                Assert.Subset(new HashSet<string> { "JHBIBT00002", "JHBIBT00003", "JHBIBT00006", "JHBIBT00009" }, new HashSet<string>(Numbers(cpt)));
+                Assert.Superset(new HashSet<string> { "JHBIBT00002", "JHBIBT00003", "JHBIBT00006", "JHBIBT00009" }, new HashSet<string>(Numbers(cpt)));
                 Assert.All(cpt, r => Assert.Equal("BRCPT", r.CustomerNumber.Trim()));
 
                 Assert.Contains("JHBIBT00008", Numbers(store.GetIbts(new TransferFilter { Status = "Open" })));
