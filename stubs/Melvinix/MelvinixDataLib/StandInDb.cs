@@ -11,8 +11,6 @@ namespace MelvinixDataLib
 
         static ConnectionStringSettings Setting => ConfigurationManager.ConnectionStrings[SettingName];
 
-        public static string ConnectionString => Setting.ConnectionString;
-
         /// <summary>A new, unopened connection: to this branch's database, or to the one given.</summary>
         public static DbConnection Create(string connectionString = null)
         {
