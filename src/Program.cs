@@ -12,6 +12,8 @@ namespace NorvoNor
         static void Main()
         {
             Application.EnableVisualStyles();
+            // As on .NET, an error that no handler catches shows the error dialog: Continue goes on, Quit ends the program.
+            Application.ThreadException += (s, e) => { using (ThreadExceptionDialog d = new ThreadExceptionDialog(e.Exception)) if (d.ShowDialog() == DialogResult.Abort) Application.Exit(); };
             Application.Run(new frmMainTransfers());
         }
     }

@@ -614,7 +614,7 @@ namespace NorvoNor
             frmTransferRequest f = new frmTransferRequest { IsNewTR = true };
             // The request screen is modeless; on its close the list reloads only if this form
             // still exists and is still on stock requests.
-            f.Disposed += (s, a) => { if (!IsDisposed && _kind == NorvoNor.Data.TransferListKind.Request) RefreshList(); };
+            f.FormClosed += (s, a) => { if (!IsDisposed && _kind == NorvoNor.Data.TransferListKind.Request) RefreshList(); };
             f.Show(this);
         }
 

@@ -456,20 +456,17 @@ public class frmTransferRequest : XtraForm
 
                 {
                     NumberPool.CancelPoolNumber(TRNumber, PoolField, NumberPool.NumberType.TransferRequest);
-                    Dispose();
                     Close();
                 }
             }
             else
             {
-                Dispose();
                 Close();
             }
         }
         else
         {
             TRNumber = TRH.TRNumber;
-            Dispose();
             Close();
         }
     }

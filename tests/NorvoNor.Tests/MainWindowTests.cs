@@ -201,8 +201,9 @@ public class MainWindowTests : IDisposable
         Call("bbiFind_ItemClick");
         Call("bciRequests_ItemClick");
         AnswerNumber("dbntr00001");
-        Answer("frmTransferRequest", f => { var r = (frmTransferRequest)f; opened.Add(r.TRNumber + " " + r.RequestingBranchCode); f.Close(); });
+        Answer("frmTransferRequest", f => { var r = (frmTransferRequest)f; opened.Add(r.TRNumber + " " + r.RequestingBranchCode); Click(f, "btnClose_Click"); });
         Call("bbiFind_ItemClick");
+        Assert.True(main.Enabled && main.CanFocus);   // the request's Close gives the main window its input back
         AnswerNumber("TR999");
         Answer("Open by number", DialogResult.OK);   // There is no stock request TR999.
         Call("bbiFind_ItemClick");

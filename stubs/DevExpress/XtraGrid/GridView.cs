@@ -358,7 +358,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.CellContentClick += Grid_CellContentClick;
                 grid.CellMouseClick += Grid_CellMouseClick;
                 grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
-                grid.DataError += (s, e) => e.ThrowException = false;
+                grid.DataError += Grid_DataError;
                 grid.ColumnWidthChanged += (s, e) => LayoutBars();
                 grid.Scroll += (s, e) => LayoutBars();
                 grid.Resize += (s, e) => LayoutBars();
@@ -485,7 +485,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         static void Apply(AppearanceObject appearance, DataGridViewCellStyle style)
         {
             if (appearance.Options.UseBackColor && !appearance.BackColor.IsEmpty) style.BackColor = appearance.BackColor;
-            if (appearance.Options.UseForeColor && !appearance.ForeColor.IsEmpty) style.ForeColor = style.SelectionForeColor = appearance.ForeColor;
+            if (appearance.Options.UseForeColor && !appearance.ForeColor.IsEmpty) style.ForeColor = appearance.ForeColor;
             if (appearance.Options.UseFont && appearance.Font != null) style.Font = appearance.Font;
         }
 
@@ -519,6 +519,15 @@ namespace DevExpress.XtraGrid.Views.Grid
                     e.ParsingApplied = true;
                 }
             }
+        }
+
+        /// <summary>A typed value that the column can't take is refused with a message; the cell gets its old value back.</summary>
+        void Grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+            if ((e.Context & DataGridViewDataErrorContexts.Commit) == 0) return;
+            grid.CancelEdit();
+            MessageBox.Show(grid, e.Exception.Message, "Invalid value", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
