@@ -196,6 +196,7 @@ namespace NorvoNor
                     }
                     // Reloads the IBT whether or not an exception was caught, so the form shows
                     // what actually reached the database.
+                    TDB.Refresh(RefreshMode.OverwriteCurrentValues, IBTH);
                     ExcistingIBT(IBTH.IBTNumber.Trim());
                 }
                 else
@@ -299,6 +300,8 @@ namespace NorvoNor
                 // The consignment flag is set last, after all the consignment records and
                 // financial entries have been written.
                 DB.ExecuteCommand("UPDATE TransfersIBTHeader SET IsConsignment = 1 WHERE IBTNumber = {0}", IBTH.IBTNumber);
+                TDB.Refresh(RefreshMode.OverwriteCurrentValues, IBTH);
+                bsTransfersIBTHeader.ResetCurrentItem();
                 ExcistingIBT(IBTH.IBTNumber);
             }
         }

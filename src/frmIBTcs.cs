@@ -100,8 +100,6 @@ namespace NorvoNor
             {
                 Close();
             }
-            Dispose();
-            Close();
         }
 
         private void frmIBTcs_Load(object sender, EventArgs e)
@@ -299,13 +297,13 @@ namespace NorvoNor
                                 nILine.ConsOHAvailable = dCqty;
                                 nILine.ConsTransQty = 0;
                                 nILine.MarkUpPerc = 0;
-                                nILine.MarkUpTotal = fILine.Total;
+                                nILine.MarkUpTotal = fILine.Total / fILine.QTyRequest;
                                 nILine.SerialItem = fILine.SerialItem;
                                 nILine.OHAvailable = dqty;
                                 nILine.OHTransQty = 1;
                                 nILine.SerailNumber = "";
                                 nILine.Warehouse = fILine.Warehouse;
-                                nILine.Total = fILine.Total;
+                                nILine.Total = fILine.Total / fILine.QTyRequest;
                                 nILine.TAX = (double)fILine.TAX;
                                 nILine.CreditQty = 0;
                                 if (InventoryDLLINQ.IsSerialInvItem(fILine.PartNumber))

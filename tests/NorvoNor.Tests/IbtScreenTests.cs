@@ -164,10 +164,15 @@ public class IbtScreenTests : IDisposable
     {
         using var f = Show(new frmIBTcs { IsNew = false, IWTNumber = Saved("ACME01", "BAG100") });
         Assert.Equal("BAG100", Lines(f).Single().PartNumber);
+        var view = Get<GridView>(f, "gvSILines");
+        view.SetRowCellValue(0, "OHTransQty", 2);
+        view.SetRowCellValue(0, "MarkUpPerc", 10);
+        Assert.Equal(990, Header(f).Exclusive);   // the totals follow the edits on an opened IBT
         Answer("PickingList", p => p.Close());
         Click(f, "btnPrintPickingList");
         Click(f, "btnUpdate");
         Assert.True(Sql<bool>("SELECT TransactionClosed FROM TransfersIBTHeader WHERE IBTNumber = {0}", f.IWTNumber));
+        Assert.Equal(1138.5, Sql<double>("SELECT Inclusive FROM TransfersIBTHeader WHERE IBTNumber = {0}", f.IWTNumber));
         Assert.True(Get<Control>(f, "btnProcess").Visible);
         Assert.Equal("Print preview - PickingList " + f.IWTNumber + " (1 page)", seen.Last());
     }
@@ -214,6 +219,8 @@ public class IbtScreenTests : IDisposable
         Assert.True(Sql<bool>("SELECT TransactionCancelled FROM TransfersIBTHeader WHERE IBTNumber = {0}", f.IWTNumber));
         Assert.Equal(bags, Stock("BAG100"));
         Assert.Equal(-517.5, Sql<double>("SELECT Amount FROM Journal WHERE RefInv = {0} AND JournalDesc = 'IBTInvoice-Cancel'", f.IWTNumber));
+        Assert.Equal("CANCELLED", Get<Control>(f, "lblStatus").Text);
+        Assert.False(Get<Control>(f, "btnCancelIBT").Visible);
     }
 
     [Fact]
@@ -229,6 +236,8 @@ public class IbtScreenTests : IDisposable
         Assert.Equal("IBTCons", Sql<string>("SELECT DocType FROM CustConsignments WHERE DocNumber = {0}", number));
         Assert.Equal("IBT Cons", Sql<string>("SELECT [Payment Type] FROM Payment WHERE InvoiceNumber = {0}", number));
         Assert.Equal(0, Sql<int>("SELECT COUNT(*) FROM Journal WHERE RefInv = {0} AND JournalDesc = 'IBTInvoice'", number));
+        Assert.True(Get<DevExpress.XtraEditors.CheckEdit>(f, "chkIsConsignment").Checked);
+        Assert.False(Get<Control>(f, "btnConvertToCons").Visible);
     }
 
     [Fact]
@@ -269,6 +278,10 @@ public class IbtScreenTests : IDisposable
         Get<DevExpress.XtraEditors.LookUpEdit>(f, "leGRVNumbers").EditValue = "JHBGRV00002";
         Click(f, "btnImportGRV");
         Assert.Equal("BOOT300 0 8 600", string.Join(" / ", Lines(f).Select(l => $"{l.PartNumber} {l.OHTransQty} {l.ConsTransQty} {l.UnitCost}")));
+        Answer("Save", DialogResult.No);
+        Click(f, "btnCloseCustForm");
+        Assert.True(f.Visible);
+        Assert.Equal(1, Sql<int>("SELECT Status FROM NumberPool WHERE Number = {0}", f.IWTNumber));
         Answer("Save", DialogResult.Yes);
         Click(f, "btnCloseCustForm");
         Assert.Equal(0, Sql<int>("SELECT Status FROM NumberPool WHERE Number = {0}", f.IWTNumber));
@@ -312,6 +325,7 @@ public class IbtScreenTests : IDisposable
         Click(f, "btnUpdate");
         Answer("Process", DialogResult.Yes);
         Click(f, "btnProcess");
+        Assert.Equal(3450, Sql<double>("SELECT DocTotal FROM Journal WHERE RefInv = {0} AND JournalDesc = 'IBTInvoice Cons'", f.IWTNumber));
         Assert.Equal(new[] { "RAD200 RX1-0003", "RAD200 RX1-0004", "BOOT300 " },
             new TransfersDataContext().TransferStockInTransits.Where(x => x.IBTNumber == f.IWTNumber && x.TRNumber == "DBNTR00002").ToList().Select(x => x.ItemCode + " " + x.SerialNumber));
         f.Dispose();

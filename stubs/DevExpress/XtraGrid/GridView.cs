@@ -42,6 +42,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         PropertyDescriptorCollection props = PropertyDescriptorCollection.Empty;
         object dataSource;
         BindingSource bindingSource;
+        INotifyPropertyChanged currentRow;
         int focused = GridControl.InvalidRowHandle;
         bool dirty = true, columnsDirty = true, filling;
         Panel host, filterRow, footer;
@@ -171,6 +172,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 bindingSource.ListChanged -= BindingSource_ListChanged;
                 bindingSource.PositionChanged -= BindingSource_PositionChanged;
+                bindingSource.CurrentChanged -= WatchCurrentRow;
             }
             dataSource = value;
             bindingSource = value as BindingSource;
@@ -178,8 +180,27 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 bindingSource.ListChanged += BindingSource_ListChanged;
                 bindingSource.PositionChanged += BindingSource_PositionChanged;
+                bindingSource.CurrentChanged += WatchCurrentRow;
             }
+            WatchCurrentRow(null, EventArgs.Empty);
             Invalidate(true);
+        }
+
+        /// <summary>
+        /// Over a list that reports no change of its rows (a plain List), .NET's BindingSource reports
+        /// a change of its current row as ItemChanged; Mono's does not, so the view does it.
+        /// </summary>
+        void WatchCurrentRow(object sender, EventArgs e)
+        {
+            if (currentRow != null) currentRow.PropertyChanged -= CurrentRow_PropertyChanged;
+            currentRow = bindingSource != null && !(bindingSource.List is IRaiseItemChangedEvents r && r.RaisesItemChangedEvents) ? bindingSource.Current as INotifyPropertyChanged : null;
+            if (currentRow != null) currentRow.PropertyChanged += CurrentRow_PropertyChanged;
+        }
+
+        void CurrentRow_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            int position = bindingSource.IndexOf(sender);
+            if (position >= 0) bindingSource.ResetItem(position);
         }
 
         internal void ColumnsChanged() => Invalidate(true);
