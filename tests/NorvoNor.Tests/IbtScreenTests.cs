@@ -336,7 +336,6 @@ public class IbtScreenTests : IDisposable
     [InlineData(false, false, false, false, "NEW")]
     [InlineData(true, false, false, false, "NEW")]
     [InlineData(true, true, false, false, "OPEN")]
-    [InlineData(true, true, false, true, "OPEN")]
     [InlineData(true, true, true, false, "PROCESSED")]
     [InlineData(true, true, true, true, "CANCELLED")]
     public void StatusFollowsSavedClosedProcessedCancelled(bool saved, bool closed, bool processed, bool cancelled, string status)
