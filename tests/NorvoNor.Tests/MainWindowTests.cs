@@ -15,40 +15,13 @@ using Xunit;
 namespace NorvoNor.Tests;
 
 /// <summary>The main window's jobs through its own handlers; the tests answer its dialogs.</summary>
-public class MainWindowTests : IDisposable
+public class MainWindowTests : DialogAnswers, IDisposable
 {
     const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
     const string Key = @"Software\Melvinix\Transfers";
-    readonly Queue<(string what, Action<Form> act)> answers = new();
-    readonly List<string> seen = new();
     frmMainTransfers main;
 
-    /// <summary>Once a modal form whose caption or type contains `what` is up: note its caption, act on it.</summary>
-    void Answer(string what, Action<Form> act)
-    {
-        answers.Enqueue((what, act));
-        if (answers.Count == 1) Watch();
-    }
-
-    void Answer(string what, DialogResult result) => Answer(what, f => f.DialogResult = result);
-
     void AnswerNumber(string number) => Answer("Open by number", f => { All(f).OfType<TextBox>().First().Text = number; f.DialogResult = DialogResult.OK; });
-
-    void Watch()
-    {
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
-        {
-            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal && (x.Text + x.GetType().Name).Contains(answers.Peek().what));
-            if (f == null) return;
-            timer.Dispose();
-            seen.Add(f.Text);
-            var (_, act) = answers.Dequeue();
-            if (answers.Count > 0) Watch();
-            f.BeginInvoke(new Action(() => act(f)));   // out of the Tick: Mono ticks no timer inside one
-        };
-        timer.Start();
-    }
 
     static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
 

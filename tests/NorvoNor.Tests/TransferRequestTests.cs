@@ -12,37 +12,9 @@ using Xunit;
 namespace NorvoNor.Tests;
 
 /// <summary>The stock request screen's jobs through its own handlers; the tests answer its dialogs.</summary>
-public class TransferRequestTests
+public class TransferRequestTests : DialogAnswers
 {
     const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-    readonly Queue<(string what, Action<Form> act)> answers = new();
-    readonly List<string> seen = new();
-
-    /// <summary>Once a dialog whose caption or type contains `what` is up: note its caption, act on it.</summary>
-    void Answer(string what, Action<Form> act)
-    {
-        answers.Enqueue((what, act));
-        if (answers.Count == 1) Watch();
-    }
-
-    /// <summary>One timer at a time watches for the first awaited dialog (Mono does not tick a timer again inside its Tick).</summary>
-    void Watch()
-    {
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
-        {
-            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal && (x.Text + x.GetType().Name).Contains(answers.Peek().what));
-            if (f == null) return;
-            timer.Dispose();
-            seen.Add(f.Text);
-            var (_, act) = answers.Dequeue();
-            if (answers.Count > 0) Watch();
-            act(f);
-        };
-        timer.Start();
-    }
-
-    void Answer(string what, DialogResult result) => Answer(what, f => f.DialogResult = result);
 
     static object Get(object o, string name) => o.GetType().GetField(name, Any).GetValue(o);
 
