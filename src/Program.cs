@@ -12,8 +12,8 @@ namespace NorvoNor
         static void Main()
         {
             Application.EnableVisualStyles();
-            // As on .NET, an error that no handler catches shows the error dialog: Continue goes on, Quit ends the program.
-            Application.ThreadException += (s, e) => { using (ThreadExceptionDialog d = new ThreadExceptionDialog(e.Exception)) if (d.ShowDialog() == DialogResult.Abort) Application.Exit(); };
+            // As on .NET, an error that no handler catches shows the error dialog: Ignore goes on, Abort ends the process (from a modal screen too).
+            Application.ThreadException += (s, e) => { using (ThreadExceptionDialog d = new ThreadExceptionDialog(e.Exception)) if (d.ShowDialog() == DialogResult.Abort) Environment.Exit(0); };
             Application.Run(new frmMainTransfers());
         }
     }

@@ -68,6 +68,7 @@ public class MainWindowTests : DialogAnswers, IDisposable
     public void OpensOnTheIbtsColouredByStateAndListsTheNotReceivedOnceADay()
     {
         Unchecked();
+        Sql("UPDATE TransfersIBTHeader SET TransactionCancelled = 1 WHERE IBTNumber = 'JHBIBT00006'");
         Answer("IBTs not received", DialogResult.OK);
         Start(daily: true);
         Pump(() => seen.Count == 1);
@@ -83,7 +84,7 @@ public class MainWindowTests : DialogAnswers, IDisposable
             typeof(DataGridView).GetMethod("OnCellFormatting", Any).Invoke(grid, new object[] { e });
             return e.CellStyle.BackColor.Name;
         }
-        Assert.Equal("LightGreen Gold Orange ffff8080 LightSkyBlue", string.Join(" ", new[] { "00004", "00005", "00003", "00007", "00009" }.Select(Colour)));
+        Assert.Equal("LightGreen Gold Orange ffff8080 LightSkyBlue LightSkyBlue", string.Join(" ", new[] { "00004", "00005", "00003", "00007", "00009", "00006" }.Select(Colour)));
 
         main.Dispose();
         Start(daily: false);

@@ -486,14 +486,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Value = c.GetDisplayText(e.Value);
                 e.FormattingApplied = true;
             }
-            // The first format rule that holds colours the row; RowCellStyle has the last word.
+            // Each format rule that holds colours the row in order, a later one over an earlier; RowCellStyle has the last word.
             foreach (GridFormatRule rule in FormatRules)
             {
                 if ((rule.ApplyToRow || rule.Column == c) && rule.Rule != null && rule.Rule.IsFit(rows[e.RowIndex], props))
-                {
                     Apply(rule.Rule.Appearance, e.CellStyle);
-                    break;
-                }
             }
             if (RowCellStyle != null)
             {
