@@ -1,6 +1,6 @@
 // Gives the test run fresh database files: before any test runs, the database files of the test
-// output folder (*.db, with any journal) and its print and mail folders are deleted once, so the SQL Server stand-in creates them
-// again from the schema scripts and the demo data.
+// output folder (*.db, with any journal) are deleted once, so the SQL Server stand-in creates them
+// again from the schema scripts and the demo data; its print and mail folders are deleted with them.
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
