@@ -31,13 +31,16 @@ namespace NorvoNor
                 fma.IsCustomer = true;
                 fma.SelectRequired = true;
                 fma.Text = "Maintain Customers";
+                // The chosen customer comes back through PubClass.CUSTId after the dialog closes;
+                // it is cleared first, so a list closed without a pick matches no customer and
+                // changes nothing.
+                PubClass.CUSTId = 0;
                 fma.ShowDialog();
 
-                // The chosen customer comes back through PubClass.CUSTId after the dialog closes;
-                // if no customer matches, Cust is null and the lines below throw.
                 int CustID = PubClass.CUSTId;
                 Cust = new Customer();
                 Cust = DB.Customers.Where(x => x.CustID == CustID).FirstOrDefault();
+                if (Cust == null) return;
 
                 IBTH = (TransfersIBTHeader) bsTransfersIBTHeader.Current;
                 IBTH.CustomerNumber = Cust.CustomerNumber;
@@ -58,13 +61,14 @@ namespace NorvoNor
                 leGRVNumbers.Enabled = true;
                 btnImportGRV.Enabled = true;
 
+                // Inter-branch transfer starts again from the inventory parameters for each customer
+                // picked, and a customer with no branch code turns it off.
+                AllowInterBranch = DB.InventoryParameters.Select(x => x.AllowInterBranch).FirstOrDefault();
                 if (AllowInterBranch)
                 {
                     //Get Customer Branch Code
                     ToBCode = Customers.GetCustBranchCode(IBTH.CustomerNumber);
 
-                    // A customer with no branch code turns inter-branch transfer off for the rest
-                    // of this form's life; picking another customer does not turn it back on.
                     if (ToBCode == null || ToBCode == "")
                     {
                         AllowInterBranch = false;
@@ -112,9 +116,6 @@ namespace NorvoNor
                 {
                     bsTransfersIBTLines.Position = Index;
                     TransfersIBTLine SILNew = (TransfersIBTLine) bsTransfersIBTLines.Current;
-                    // The line gets the serial before the duplicate check, so a repeated serial
-                    // still overwrites the placeholder even though no serial row is added.
-                    SILNew.SerailNumber = Line.Serialnumber;
 
                     //Check for serial item already added
                     if (IsSerialItemInList(Line.Serialnumber))
@@ -123,6 +124,9 @@ namespace NorvoNor
                     }
                     else
                     {
+                        // The line gets the serial only once it is known to be new, so a repeated
+                        // serial leaves the placeholder in place.
+                        SILNew.SerailNumber = Line.Serialnumber;
                         bsTransfersIBTSerialNumber.AddNew();
                         TransfersIBTSerialNumber NTN = (TransfersIBTSerialNumber) bsTransfersIBTSerialNumber.Current;
 
@@ -245,11 +249,10 @@ namespace NorvoNor
                         bsTransfersIBTLines.Position = Index;
                         TransfersIBTLine SILNew = (TransfersIBTLine) bsTransfersIBTLines.Current;
                         SILNew.OHTransQty += 1;
-                        // The total is rebuilt from the scanned line's cost times the new
-                        // quantity, so any mark-up or consignment quantity already entered on that
-                        // line is overwritten.
-                        SILNew.Total = Line.LRCost * SILNew.OHTransQty;
-                        SILNew.MarkUpTotal = Line.LRCost * SILNew.OHTransQty;
+                        // The total is rebuilt from the scanned line's cost times the new on-hand
+                        // and consignment quantities, keeping the line's mark-up.
+                        SILNew.Total = Line.LRCost * (SILNew.OHTransQty + SILNew.ConsTransQty);
+                        SILNew.MarkUpTotal = SILNew.Total * (SILNew.MarkUpPerc / 100 + 1);
 
                         if (Line.IsSerialItem)
                         {
@@ -410,10 +413,10 @@ namespace NorvoNor
                         bsTransfersIBTLines.Position = Index;
                         TransfersIBTLine SILAlias = (TransfersIBTLine) bsTransfersIBTLines.Current;
                         // An alias already on the transfer has the chosen quantity added to it,
-                        // and its totals are reset to cost times the new quantity.
+                        // and its totals are cost times the new quantities, with its mark-up.
                         SILAlias.OHTransQty += item.Qty;
-                        SILAlias.Total = Line.LRCost * SILAlias.OHTransQty;
-                        SILAlias.MarkUpTotal = Line.LRCost * SILAlias.OHTransQty;
+                        SILAlias.Total = Line.LRCost * (SILAlias.OHTransQty + SILAlias.ConsTransQty);
+                        SILAlias.MarkUpTotal = SILAlias.Total * (SILAlias.MarkUpPerc / 100 + 1);
                     }
                     else if (Index == -1)
                     {
@@ -676,6 +679,10 @@ namespace NorvoNor
                         List<TransfersIBTSerialNumber> ListSer =
                             bsTransfersIBTSerialNumber.List.OfType<TransfersIBTSerialNumber>()
                                 .Where(x => x.PartNumber == SILNew.PartNumber).ToList();
+                        // Where other lines share the part number, each carries its own serial,
+                        // and only this line's serial goes with it.
+                        if (bsTransfersIBTLines.List.OfType<TransfersIBTLine>().Count(l => l.PartNumber == SILNew.PartNumber) > 1)
+                            ListSer = ListSer.Where(x => x.SerialNumber == SILNew.SerailNumber).ToList();
 
                         foreach (TransfersIBTSerialNumber ser in ListSer)
                         {

@@ -44,81 +44,88 @@ namespace NorvoNor
                     {
                         Validate();
                         bsTransfersIBTHeader.EndEdit();
-                        TDB = new TransfersDataContext();
-                        IBTH = (TransfersIBTHeader)bsTransfersIBTHeader.Current;
-                        // IsSaved is set before the insert so the stored header is already flagged
-                        // as saved.
-                        IBTH.IsSaved = true;
-                        TDB.TransfersIBTHeaders.InsertOnSubmit(IBTH);
-                        TDB.SubmitChanges();
-
-                        bsTransfersIBTLines.EndEdit();
-                        // Lines are copied into new entities rather than the bound objects being
-                        // inserted, and CreditQty always starts at zero. Each line is submitted
-                        // separately, with no wrapping transaction.
-                        List<TransfersIBTLine> Lines = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
-                        foreach (TransfersIBTLine Line in Lines) {
-                            TransfersIBTLine ITL = new TransfersIBTLine();
-                            ITL.ConsOHAvailable = Line.ConsOHAvailable;
-                            ITL.ConsTransQty = Line.ConsTransQty;
-                            ITL.Description = Line.Description;
-                            ITL.IBTNumber = Line.IBTNumber;
-                            ITL.MarkUpPerc = Line.MarkUpPerc;
-                            ITL.MarkUpTotal = Line.MarkUpTotal;
-                            ITL.OHAvailable = Line.OHAvailable;
-                            ITL.OHTransQty = Line.OHTransQty;
-                            ITL.PartNumber = Line.PartNumber;
-                            ITL.SerailNumber = Line.SerailNumber;
-                            ITL.SerialItem = Line.SerialItem;
-                            ITL.TAX = Line.TAX;
-                            ITL.Total = Line.Total;
-                            ITL.UnitCost = Line.UnitCost;
-                            ITL.Warehouse = Line.Warehouse;
-                            ITL.IsAlias = Line.IsAlias;
-                            ITL.Colour = Line.Colour;
-                            ITL.Size = Line.Size;
-                            ITL.AliasItemcode = Line.AliasItemcode;
-                            ITL.CreditQty = 0;
-
-                            TDB.TransfersIBTLines.InsertOnSubmit(ITL);
-                            TDB.SubmitChanges();
-                        }
-
-                        bsTransfersIBTSerialNumber.EndEdit();
-                        List<TransfersIBTSerialNumber> Serials = bsTransfersIBTSerialNumber.List.OfType<TransfersIBTSerialNumber>().ToList();
-                        foreach (TransfersIBTSerialNumber Serial in Serials) {
-                            TransfersIBTSerialNumber ITS = new TransfersIBTSerialNumber();
-                            // New serial rows always start as not dispatched. Dispatch is recorded
-                            // later through the firearm dispatch form.
-                            ITS.Dispatched = false;
-                            ITS.IBTNumber = Serial.IBTNumber;
-                            ITS.IsFirearm = Serial.IsFirearm;
-                            ITS.PartNumber = Serial.PartNumber;
-                            ITS.SerialNumber = Serial.SerialNumber;
-                            ITS.Warehouse = Serial.Warehouse;
-                            ITS.FARegID = Serial.FARegID;
-
-                            TDB.TransfersIBTSerialNumbers.InsertOnSubmit(ITS);
-                            TDB.SubmitChanges();
-                        }
-                        // The IBT number is only marked as used from the pool after the header,
-                        // lines and serials have all been submitted.
-                        NumberPool.SetAsUsedPoolNumber(PoolField, NumberPool.NumberType.SIBTNumber);
-                        bSaved = true;
-                        btnSave.Visible = false;
-                        btnProcess.Visible = true;
-                        IsNew = false;
-
-                        if (IsFromTRequest)
+                        // The header, its lines and serials, the pool number and the request link
+                        // are saved together: a failing step leaves none of them stored.
+                        using (TransactionScope scope = new TransactionScope())
                         {
-                            // Links the originating transfer request to this IBT so it is flagged
-                            // as converted.
-                            TDB.ExecuteCommand("UPDATE TransferRequestHeader SET IBTNumber = {0}, IBTDate = GETDATE() , IBTCreated = 1 WHERE TRNumber = {1}", IBTH.IBTNumber, TransferRequestNumber);
+                            TDB = new TransfersDataContext();
+                            IBTH = (TransfersIBTHeader)bsTransfersIBTHeader.Current;
+                            // IsSaved is set before the insert so the stored header is already flagged
+                            // as saved.
+                            IBTH.IsSaved = true;
+                            TDB.TransfersIBTHeaders.InsertOnSubmit(IBTH);
+                            TDB.SubmitChanges();
+
+                            bsTransfersIBTLines.EndEdit();
+                            // Lines are copied into new entities rather than the bound objects being
+                            // inserted, and CreditQty always starts at zero. Each line is submitted
+                            // separately, inside the scope above.
+                            List<TransfersIBTLine> Lines = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
+                            foreach (TransfersIBTLine Line in Lines) {
+                                TransfersIBTLine ITL = new TransfersIBTLine();
+                                ITL.ConsOHAvailable = Line.ConsOHAvailable;
+                                ITL.ConsTransQty = Line.ConsTransQty;
+                                ITL.Description = Line.Description;
+                                ITL.IBTNumber = Line.IBTNumber;
+                                ITL.MarkUpPerc = Line.MarkUpPerc;
+                                ITL.MarkUpTotal = Line.MarkUpTotal;
+                                ITL.OHAvailable = Line.OHAvailable;
+                                ITL.OHTransQty = Line.OHTransQty;
+                                ITL.PartNumber = Line.PartNumber;
+                                ITL.SerailNumber = Line.SerailNumber;
+                                ITL.SerialItem = Line.SerialItem;
+                                ITL.TAX = Line.TAX;
+                                ITL.Total = Line.Total;
+                                ITL.UnitCost = Line.UnitCost;
+                                ITL.Warehouse = Line.Warehouse;
+                                ITL.IsAlias = Line.IsAlias;
+                                ITL.Colour = Line.Colour;
+                                ITL.Size = Line.Size;
+                                ITL.AliasItemcode = Line.AliasItemcode;
+                                ITL.CreditQty = 0;
+
+                                TDB.TransfersIBTLines.InsertOnSubmit(ITL);
+                                TDB.SubmitChanges();
+                            }
+
+                            bsTransfersIBTSerialNumber.EndEdit();
+                            List<TransfersIBTSerialNumber> Serials = bsTransfersIBTSerialNumber.List.OfType<TransfersIBTSerialNumber>().ToList();
+                            foreach (TransfersIBTSerialNumber Serial in Serials) {
+                                TransfersIBTSerialNumber ITS = new TransfersIBTSerialNumber();
+                                // New serial rows always start as not dispatched. Dispatch is recorded
+                                // later through the firearm dispatch form.
+                                ITS.Dispatched = false;
+                                ITS.IBTNumber = Serial.IBTNumber;
+                                ITS.IsFirearm = Serial.IsFirearm;
+                                ITS.PartNumber = Serial.PartNumber;
+                                ITS.SerialNumber = Serial.SerialNumber;
+                                ITS.Warehouse = Serial.Warehouse;
+                                ITS.FARegID = Serial.FARegID;
+
+                                TDB.TransfersIBTSerialNumbers.InsertOnSubmit(ITS);
+                                TDB.SubmitChanges();
+                            }
+                            // The IBT number is only marked as used from the pool after the header,
+                            // lines and serials have all been submitted.
+                            NumberPool.SetAsUsedPoolNumber(PoolField, NumberPool.NumberType.SIBTNumber);
+                            bSaved = true;
+                            btnSave.Visible = false;
+                            btnProcess.Visible = true;
+                            IsNew = false;
+
+                            if (IsFromTRequest)
+                            {
+                                // Links the originating transfer request to this IBT so it is flagged
+                                // as converted.
+                                TDB.ExecuteCommand("UPDATE TransferRequestHeader SET IBTNumber = {0}, IBTDate = GETDATE() , IBTCreated = 1 WHERE TRNumber = {1}", IBTH.IBTNumber, TransferRequestNumber);
+                            }
+                            scope.Complete();
                         }
                         ExcistingIBT(IWTNumber);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message.ToString(), "Error Saving IBT", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -486,15 +493,16 @@ namespace NorvoNor
             ITLines = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
             TransferRequestHeader RequestHeader = new TransferRequestHeader();
             // The request header and lines are matched on the order number and the requesting
-            // branch. A transfer line with no matching request line makes the field reads below
-            // fail.
+            // branch. A transfer line with no matching request line (one imported from a GRV, say)
+            // goes in transit with a requested quantity of 0, to the warehouse of the request's
+            // first line.
             RequestHeader = TDB.TransferRequestHeaders.Where(x => x.TRNumber == IBTH.OrderNumber && x.FromBranchCode == IBTH.RequestBranchCode).FirstOrDefault();
             List<TransferRequestLine> RequestLines = new List<TransferRequestLine>();
             RequestLines = TDB.TransferRequestLines.Where(x => x.TRNumber == IBTH.OrderNumber && x.BranchCode == IBTH.RequestBranchCode).ToList();
 
             foreach (TransfersIBTLine item in ITLines) {
                 TransferRequestLine RequestLine = new TransferRequestLine();
-                RequestLine = RequestLines.Where(x => x.PartNumber == item.PartNumber).FirstOrDefault();
+                RequestLine = RequestLines.Where(x => x.PartNumber == item.PartNumber).FirstOrDefault() ?? new TransferRequestLine { Warehouse = RequestLines.First().Warehouse };
 
                 TransferStockInTransit ItemLine = new TransferStockInTransit();
                 ItemLine.IBTNumber = IBTH.IBTNumber;
@@ -637,7 +645,7 @@ namespace NorvoNor
 
         private void btnImportGRV_Click(object sender, EventArgs e)
         {
-            string GRVNumber = leGRVNumbers.EditValue.ToString();
+            string GRVNumber = Convert.ToString(leGRVNumbers.EditValue);
 
             GRVHeader SupplierGRV = DB.GRVHeaders.Where(x => x.GRVNumber == GRVNumber).FirstOrDefault();
             List<GRVLine> GRVLines = DB.GRVLines.Where(x => x.GRVNumber == GRVNumber).ToList();

@@ -35,8 +35,7 @@ namespace NorvoNor
                     {
                         // Only a processed IBT has moved stock and posted a journal, so only that
                         // branch reverses them. An unprocessed IBT is only flagged cancelled when
-                        // it is closed. Otherwise nothing is changed, but the "IBT Cancelled"
-                        // message still shows.
+                        // it is closed. Otherwise nothing is changed, and the user is told so.
                         if (IBTH.Processed)
                         {
                             List<TransfersIBTLine> x = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
@@ -115,12 +114,13 @@ namespace NorvoNor
                                     {
                                         InventoryDL.UpdateInvSerialNumObjectTypeFA(IWTNumber, InventoryDL.ObjectType.IBTOut, SerialFAReg);
 
-                                        // Serials carry no quantity of their own, so the line's
-                                        // transfer quantities are taken from the first line with
-                                        // the same part number. With no match, FirstOrDefault
-                                        // gives 0 and both stock updates below are skipped.
-                                        var dSerialOHQty = x.Where(line => line.PartNumber == sitemcode).Select(line => line.OHTransQty).FirstOrDefault();
-                                        var dSerialConsQty = x.Where(line => line.PartNumber == sitemcode).Select(line => line.ConsTransQty).FirstOrDefault();
+                                        // Serials carry no quantity of their own, so each takes its
+                                        // share of the transfer quantities of the lines with the
+                                        // same part number. With no match, the share is 0 and both
+                                        // stock updates below are skipped.
+                                        int nSerials = SNS.Count(s => s.PartNumber == sitemcode);
+                                        var dSerialOHQty = x.Where(line => line.PartNumber == sitemcode).Sum(line => line.OHTransQty) / nSerials;
+                                        var dSerialConsQty = x.Where(line => line.PartNumber == sitemcode).Sum(line => line.ConsTransQty) / nSerials;
 
                                         if (dSerialOHQty > 0)
                                         {
@@ -187,6 +187,13 @@ namespace NorvoNor
                             //Not processed
                             TDB.ExecuteCommand("Update TransfersIBTHeader set TransactionCancelled = 1 WHERE IBTNumber = {0}", IBTH.IBTNumber.Trim());
                         }
+                        else
+                        {
+                            XtraMessageBox.Show("Only a closed IBT can be cancelled. Update it first.", "IBT Cancel", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
+                        }
+                        // The reason is kept with the cancelled IBT.
+                        TDB.ExecuteCommand("UPDATE TransfersIBTHeader SET CancelReason = {0} WHERE IBTNumber = {1}", meCancelNote.Text, IBTH.IBTNumber.Trim());
 
                         XtraMessageBox.Show("IBT Cancelled", "IBT", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }

@@ -136,6 +136,12 @@ namespace NorvoNor
             {
                 btnSave.Visible = false;
                 ExcistingIBT(IWTNumber);
+                // A number that loads no transfer closes the screen; ExcistingIBT has said why.
+                if (IBTH == null)
+                {
+                    Close();
+                    return;
+                }
             }
 
             if (AllowInterBranch)
@@ -350,21 +356,22 @@ namespace NorvoNor
                 // transfer-out numbers.
                 NumberPool.CheckPool(NumberPool.PrefixField.TransferOutLocal, NumberPool.NumberField.TransferOutLocal, NumberPool.NumberType.TransferOutLocal);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message, "New IBT", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         private void SetStatus()
         {
-            // Status mapping: unsaved, or saved but not closed, shows NEW; closed but not
-            // processed shows OPEN; processed and not cancelled shows PROCESSED; cancelled shows
-            // CANCELLED. Any other combination shows CHECK.
+            // Status mapping: unsaved, or saved but not closed, shows NEW; closed and cancelled,
+            // processed or not, shows CANCELLED; closed but not processed shows OPEN; processed
+            // and not cancelled shows PROCESSED. Any other combination shows CHECK.
             lblStatus.Text = !IBTH.IsSaved ? "NEW"
                 : (IBTH.IsSaved && !IBTH.TransactionClosed) ? "NEW"
+                : (IBTH.TransactionCancelled) ? "CANCELLED"
                 : (!IBTH.Processed) ? "OPEN"
-                : (IBTH.Processed && !IBTH.TransactionCancelled) ? "PROCESSED"
-                : (IBTH.TransactionCancelled) ? "CANCELLED" : "CHECK";
+                : (IBTH.Processed && !IBTH.TransactionCancelled) ? "PROCESSED" : "CHECK";
 
             // The button shows only when all of these hold: processed, not cancelled, inter-branch
             // allowed, the user has system maintenance rights, and no order number is present.
@@ -437,13 +444,12 @@ namespace NorvoNor
                 int nFC = 0, ntodispatch=0;
                 foreach (var FOne in IBTSerialItem)
                 {
-                    // nFC counts firearm serial items. ntodispatch counts every undispatched
-                    // serial item, whether or not it is a firearm.
+                    // nFC counts firearm serial items. ntodispatch counts the undispatched firearms.
                     nFC = nFC + (FOne.IsFirearm ? 1 : 0);
-                    ntodispatch = ntodispatch + (FOne.Dispatched ? 0 : 1);
+                    ntodispatch = ntodispatch + (FOne.IsFirearm && !FOne.Dispatched ? 1 : 0);
                 }
                 // The warning label and FirearmsToDispatch are set together. Both are true only
-                // when there is at least one firearm and at least one undispatched serial item.
+                // when at least one firearm is not dispatched.
                 FirearmsToDispatch = lblFANotDispatched.Visible = (nFC > 0 && ntodispatch > 0);
                 // With firearms present and all dispatched, the button switches to viewing mode.
                 // With no firearms it is hidden by the next line, whatever its text.
@@ -469,8 +475,9 @@ namespace NorvoNor
 
                 SetStatus();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message, "IBT " + IWTNumber, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

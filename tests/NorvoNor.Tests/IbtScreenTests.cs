@@ -147,13 +147,21 @@ public class IbtScreenTests : IDisposable
         view.SetRowCellValue(0, "OHTransQty", 3);
         view.SetRowCellValue(0, "MarkUpPerc", 10);
         Assert.Equal(3785, Header(f).Exclusive);
+        view.SetRowCellValue(2, "MarkUpPerc", 20);
+        Answer("SHIRT400", a =>   // one more of the same alias keeps its mark-up
+        {
+            ((DataTable)Get<DataGridView>(a, "dgvAliases").DataSource).Select("Alias = 'SHIRT400-BLU-M'")[0]["Qty"] = 1.0;
+            Get<Button>(a, "btnOK").PerformClick();
+        });
+        Scan(f, "SHIRT400");
+        Assert.Equal(4185, Header(f).Exclusive);
         Answer("Remove Line", DialogResult.Yes);
         ClickCell(f, "dgSILines", 3, "colDelete");
-        Assert.Equal(new[] { "BAG100 NA 3 1350 1485", "RAD200 NA 1 1200 1200", "SHIRT400 SHIRT400-BLU-M 2 500 500" },
+        Assert.Equal(new[] { "BAG100 NA 3 1350 1485", "RAD200 NA 1 1200 1200", "SHIRT400 SHIRT400-BLU-M 3 750 900" },
             Lines(f).Select(l => $"{l.PartNumber} {l.AliasItemcode} {l.OHTransQty} {l.Total} {l.MarkUpTotal}"));
         Answer("Save", DialogResult.Yes);
         Click(f, "btnSave");
-        Assert.Equal(3662.75, Sql<double>("SELECT Inclusive FROM TransfersIBTHeader WHERE IBTNumber = {0} AND IsSaved = 1", f.IWTNumber));
+        Assert.Equal(4122.75, Sql<double>("SELECT Inclusive FROM TransfersIBTHeader WHERE IBTNumber = {0} AND IsSaved = 1", f.IWTNumber));
         Assert.Equal(3, Sql<int>("SELECT COUNT(*) FROM TransfersIBTLine WHERE IBTNumber = {0}", f.IWTNumber));
         Assert.Equal("RX1-0002", Sql<string>("SELECT SerialNumber FROM TransfersIBTSerialNumber WHERE IBTNumber = {0}", f.IWTNumber));
         Assert.Equal(2, Sql<int>("SELECT Status FROM NumberPool WHERE Number = {0}", f.IWTNumber));
@@ -168,11 +176,13 @@ public class IbtScreenTests : IDisposable
         view.SetRowCellValue(0, "OHTransQty", 2);
         view.SetRowCellValue(0, "MarkUpPerc", 10);
         Assert.Equal(990, Header(f).Exclusive);   // the totals follow the edits on an opened IBT
+        Scan(f, "BAG100");
+        Assert.Equal(1485, Header(f).Exclusive);   // one more keeps the mark-up
         Answer("PickingList", p => p.Close());
         Click(f, "btnPrintPickingList");
         Click(f, "btnUpdate");
         Assert.True(Sql<bool>("SELECT TransactionClosed FROM TransfersIBTHeader WHERE IBTNumber = {0}", f.IWTNumber));
-        Assert.Equal(1138.5, Sql<double>("SELECT Inclusive FROM TransfersIBTHeader WHERE IBTNumber = {0}", f.IWTNumber));
+        Assert.Equal(1707.75, Sql<double>("SELECT Inclusive FROM TransfersIBTHeader WHERE IBTNumber = {0}", f.IWTNumber));
         Assert.True(Get<Control>(f, "btnProcess").Visible);
         Assert.Equal("Print preview - PickingList " + f.IWTNumber + " (1 page)", seen.Last());
     }
@@ -203,10 +213,29 @@ public class IbtScreenTests : IDisposable
     }
 
     [Fact]
-    public void CancelNeedsAReasonThenPutsTheStockBack()
+    public void CancelNeedsAClosedIbtAndAReasonThenPutsTheStockAndEachFirearmBack()
     {
-        double bags = Stock("BAG100");
-        using var f = Processed(Saved("ACME01", "BAG100"));
+        Exec("UPDATE Inventory SET ItemGroup = 'FIREARMS' WHERE ItemCode = 'RAD200'");
+        Exec("UPDATE InventorySerialNumbers SET FARegID = 901 WHERE SerialNumber = 'RX1-0001'");
+        Exec("UPDATE InventorySerialNumbers SET FARegID = 902 WHERE SerialNumber = 'RX1-0002'");
+        try { CancelPutsTheStockBack(); }
+        finally { Exec("UPDATE Inventory SET ItemGroup = 'RADIOS' WHERE ItemCode = 'RAD200'"); }
+    }
+
+    void CancelPutsTheStockBack()
+    {
+        double bags = Stock("BAG100"), radios = Stock("RAD200");
+        string number = Saved("ACME01", "BAG100", "RX1-0001", "RX1-0002");   // two firearms on one line
+        using (var open = Show(new frmIBTcs { IsNew = false, IWTNumber = number }))
+        {
+            Get<Control>(open, "meCancelNote").Text = "Not needed";
+            Answer("Save", DialogResult.Yes);
+            Answer("IBT Cancel", DialogResult.OK);   // only a closed IBT is cancelled
+            Click(open, "btnCancelIBT");
+        }
+        Assert.False(Sql<bool>("SELECT TransactionCancelled FROM TransfersIBTHeader WHERE IBTNumber = {0}", number));
+        using var f = Processed(number, "Inter-Branch Transfer");
+        Assert.Equal(radios - 2, Stock("RAD200"));
         Answer("Save", DialogResult.Yes);
         Answer("IBT Cancel", DialogResult.OK);
         Click(f, "btnCancelIBT");
@@ -218,7 +247,9 @@ public class IbtScreenTests : IDisposable
         Assert.Equal(new[] { "Save", "IBT Cancel", "Save", "IBT" }, seen.Skip(seen.Count - 4));
         Assert.True(Sql<bool>("SELECT TransactionCancelled FROM TransfersIBTHeader WHERE IBTNumber = {0}", f.IWTNumber));
         Assert.Equal(bags, Stock("BAG100"));
-        Assert.Equal(-517.5, Sql<double>("SELECT Amount FROM Journal WHERE RefInv = {0} AND JournalDesc = 'IBTInvoice-Cancel'", f.IWTNumber));
+        Assert.Equal(radios, Stock("RAD200"));
+        Assert.Equal("Not needed", Sql<string>("SELECT CancelReason FROM TransfersIBTHeader WHERE IBTNumber = {0}", f.IWTNumber));
+        Assert.Equal(-3277.5, Sql<double>("SELECT Amount FROM Journal WHERE RefInv = {0} AND JournalDesc = 'IBTInvoice-Cancel'", f.IWTNumber));
         Assert.Equal("CANCELLED", Get<Control>(f, "lblStatus").Text);
         Assert.False(Get<Control>(f, "btnCancelIBT").Visible);
     }
@@ -275,6 +306,9 @@ public class IbtScreenTests : IDisposable
     public void GrvLinesAreImportedAndAnUnsavedIbtGivesItsNumberBack()
     {
         var f = New("TRAIL01");
+        Answer("Maintain Customers", m => m.DialogResult = DialogResult.Cancel);
+        Click(f, "btnSearchCust");   // closed without a pick: the customer stays
+        Assert.Equal("TRAIL01", Header(f).CustomerNumber);
         Get<DevExpress.XtraEditors.LookUpEdit>(f, "leGRVNumbers").EditValue = "JHBGRV00002";
         Click(f, "btnImportGRV");
         Assert.Equal("BOOT300 0 8 600", string.Join(" / ", Lines(f).Select(l => $"{l.PartNumber} {l.OHTransQty} {l.ConsTransQty} {l.UnitCost}")));
@@ -318,18 +352,48 @@ public class IbtScreenTests : IDisposable
         Click(f, "btnSave");
         Assert.Equal(0, Sql<int>("SELECT COUNT(*) FROM TransfersIBTHeader WHERE IBTNumber = {0}", f.IWTNumber));
         Scan(f, "RX1-0003");
-        Scan(f, "RX1-0004");
+        Answer("Serial Item", DialogResult.OK);
+        Scan(f, "RX1-0003");   // already on it: the other line still waits
+        Assert.Equal(new[] { "RAD200 1 RX1-0003", "RAD200 1 REQUIRED", "BOOT300 1 " }, Lines(f).Select(l => $"{l.PartNumber} {l.OHTransQty} {l.SerailNumber}"));
+        Answer("Remove Line", DialogResult.Yes);
+        ClickCell(f, "dgSILines", 1, "colDelete");   // only one radio goes: its serial stays
+        Assert.Equal("RX1-0003", Get<BindingSource>(f, "bsTransfersIBTSerialNumber").List.Cast<TransfersIBTSerialNumber>().Single().SerialNumber);
+        Answer("Maintain Customers", m =>
+        {
+            var grid = Get<DataGridView>(m, "dgvList");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.Equals("BRDBN")).Cells[1];
+            Get<Button>(m, "btnSelect").PerformClick();
+        });
+        Click(f, "btnSearchCust");
+        Get<DevExpress.XtraEditors.LookUpEdit>(f, "leGRVNumbers").EditValue = "JHBGRV00003";   // bags, not on the request
+        Click(f, "btnImportGRV");
         Answer("Save", DialogResult.Yes);
         Click(f, "btnSave");
         Assert.True(Sql<bool>("SELECT IBTCreated FROM TransferRequestHeader WHERE TRNumber = 'DBNTR00002' AND IBTNumber = {0}", f.IWTNumber));
         Click(f, "btnUpdate");
         Answer("Process", DialogResult.Yes);
         Click(f, "btnProcess");
-        Assert.Equal(3450, Sql<double>("SELECT DocTotal FROM Journal WHERE RefInv = {0} AND JournalDesc = 'IBTInvoice Cons'", f.IWTNumber));
-        Assert.Equal(new[] { "RAD200 RX1-0003", "RAD200 RX1-0004", "BOOT300 " },
-            new TransfersDataContext().TransferStockInTransits.Where(x => x.IBTNumber == f.IWTNumber && x.TRNumber == "DBNTR00002").ToList().Select(x => x.ItemCode + " " + x.SerialNumber));
+        Assert.Equal(3622.5, Sql<double>("SELECT DocTotal FROM Journal WHERE RefInv = {0} AND JournalDesc = 'IBTInvoice Cons'", f.IWTNumber));
+        Assert.Equal(new[] { "RAD200 RX1-0003 2", "BOOT300  1", "BAG100  0" },
+            new TransfersDataContext().TransferStockInTransits.Where(x => x.IBTNumber == f.IWTNumber && x.TRNumber == "DBNTR00002").ToList().Select(x => $"{x.ItemCode} {x.SerialNumber} {x.RequestedQty}"));
         f.Dispose();
         Exec("UPDATE TransferRequestHeader SET IBTCreated = 0, IBTNumber = '' WHERE TRNumber = 'DBNTR00002'");   // as seeded, for the request screen's tests
+    }
+
+    [Fact]
+    public void AnIbtThatCannotBeMadeLoadedOrSavedSaysSo()
+    {
+        Answer("New IBT", DialogResult.OK);   // no such stock request
+        Show(new frmIBTcs { IsNew = true, IsFromTRequest = true, TransferRequestNumber = "DBNTR09999", TransferRequestBranchCode = "DBN" }).Dispose();
+        Answer("IBT JHBIBT09999", DialogResult.OK);
+        using (var none = new frmIBTcs { IsNew = false, IWTNumber = "JHBIBT09999" }) none.ShowDialog();   // said, and closed
+        Exec("INSERT INTO Customers (CustomerNumber, CustomerName, Initial, RefNo, Vatable, AllowConsignment) VALUES ('NOVAT01', 'No VAT Number', 'N', 'NOVAT', 0, 0)");
+        using var f = New("NOVAT01", "BAG100");
+        Answer("Save", DialogResult.Yes);
+        Answer("Error Saving IBT", DialogResult.OK);   // the header needs a VAT number
+        Click(f, "btnSave");
+        Assert.Equal(0, Sql<int>("SELECT COUNT(*) FROM TransfersIBTHeader WHERE IBTNumber = {0}", f.IWTNumber));
+        Assert.Equal(1, Sql<int>("SELECT Status FROM NumberPool WHERE Number = {0}", f.IWTNumber));
     }
 
     [Theory]
