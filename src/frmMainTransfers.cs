@@ -236,6 +236,9 @@ namespace NorvoNor
                     // The list is read again after the check rather than trimmed in memory; if the
                     // check throws, ibts keeps the first list and the flow below goes on with it.
                     await Task.Run(() => NorvoNor.Data.TransferListStore.CheckBranchOrders(ibts, progress));
+                    // The form may have closed during the await, its store with it: nothing more
+                    // is read or shown.
+                    if (IsDisposed) return;
                     ibts = _store.GetNotReceivedIbts();
                 }
                 catch (Exception ex)
@@ -651,6 +654,8 @@ namespace NorvoNor
                 // the status bar, and the count is put in front, for example "3 order or GRV
                 // number(s) found. 40 inter-branch transfers".
                 int found = await Task.Run(() => NorvoNor.Data.TransferListStore.CheckBranchOrders(ibts, progress));
+                // As in ShowNotReceivedList: a form closed during the await is not reloaded.
+                if (IsDisposed) return;
                 RefreshList();
                 bsiCount.Caption = found + " order or GRV number(s) found. " + bsiCount.Caption;
             }
