@@ -13,7 +13,7 @@ namespace NorvoNor
 	public class frmImportStocklistcs : XtraForm
 	{
 		/// <summary>
-		/// Nothing in this form assigns SelectedList; it stays null.
+		/// The StockList of the row selected when Select was pressed; null until then.
 		/// </summary>
 		public string SelectedList;
 		private int SelectedRow;
@@ -46,6 +46,12 @@ namespace NorvoNor
 			Close();
 		}
 		
+		private void btnSelectCust_Click(object sender, EventArgs e)
+		{
+			// Stored before the button's DialogResult (OK) closes the dialog.
+			SelectedList = gvSL.GetRowCellValue(SelectedRow, "StockList") as string;
+		}
+		
 		private void frmImportStocklistcs_Load(object sender, EventArgs e)
 		{
             // Only lists not yet imported are shown. The query runs once on Load, so lists
@@ -76,6 +82,10 @@ namespace NorvoNor
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				DB.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -122,6 +132,7 @@ namespace NorvoNor
 			this.btnSelectCust.Size = new System.Drawing.Size(91, 23);
 			this.btnSelectCust.TabIndex = 9;
 			this.btnSelectCust.Text = "Select";
+			this.btnSelectCust.Click += new System.EventHandler(this.btnSelectCust_Click);
 			// 
 			// btnCloseCustForm
 			// 

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace NorvoNor.Tests
 {
-    /// <summary>The IWT screen and the stock lists screen, through their own handlers.</summary>
+    /// <summary>The IWT screen, the stock lists screen and the stock list picker, through their own handlers.</summary>
     public class StockScreensTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -105,6 +105,20 @@ namespace NorvoNor.Tests
             Assert.Subset(new HashSet<string> { "SL00001", "SL00002", "SL00003" }, new HashSet<string>(lists.Select(x => x.StockList)));
             control.btnClose.PerformClick();
             Assert.True(f.IsDisposed);
+        }
+
+        [Fact]
+        public void StockListPickerHandsBackTheListSelected()
+        {
+            using (var f = new frmImportStocklistcs())
+            {
+                f.Show();
+                Application.DoEvents();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Get(f, "gvSL");
+                view.FocusedRowHandle = view.LocateByValue("StockList", "SL00002");
+                f.btnSelectCust.PerformClick();
+                Assert.Equal("SL00002", f.SelectedList);
+            }
         }
     }
 }
