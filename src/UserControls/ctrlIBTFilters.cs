@@ -42,7 +42,8 @@ namespace NorvoNor.UserControls
         /// </summary>
         public void LoadFilters()
         {
-            for (int i = 0; i < pnlDTP.Controls.Count; i++)
+            // From the end, so removing a control does not move the next one under the index.
+            for (int i = pnlDTP.Controls.Count - 1; i >= 0; i--)
             {
                 pnlDTP.Controls.RemoveAt(i);
             }
@@ -66,6 +67,7 @@ namespace NorvoNor.UserControls
             f.IsNew = false;
             f.IWTNumber = IBTNo.ToString();
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void gvIBT_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
@@ -86,8 +88,8 @@ namespace NorvoNor.UserControls
         private void leAllCust_EditValueChanged(object sender, EventArgs e)
         {
             // The lookup's value member is CustNumber. Its designer default is "0" until a
-            // customer is picked.
-            SelectedCustomerNumber = leAllCust.EditValue.ToString();
+            // customer is picked; a cleared lookup gives "".
+            SelectedCustomerNumber = Convert.ToString(leAllCust.EditValue);
         }
 
         private void bgwProcess_DoWork(object sender, DoWorkEventArgs e)
@@ -139,7 +141,8 @@ namespace NorvoNor.UserControls
             DateTo = DTP.DateTo;
             if (!bgwProcess.IsBusy)
             {
-                IBTHead.Clear();
+                // Cleared through the binding source, so the grid is told the rows are gone.
+                bsIBTHeaderItem.Clear();
                 pgpProcess.Visible = true;
                 bgwProcess.RunWorkerAsync();
             }
