@@ -31,7 +31,8 @@ namespace NorvoNor.UserControls
         /// </summary>
         public void LoadFilters()
         {
-            for (int i = 0; i < pnlDTP.Controls.Count; i++)
+            // From the end, so removing a control does not move the next one under the index.
+            for (int i = pnlDTP.Controls.Count - 1; i >= 0; i--)
             {
                 pnlDTP.Controls.RemoveAt(i);
             }
@@ -41,6 +42,9 @@ namespace NorvoNor.UserControls
             DTP.Dock = DockStyle.Fill;
             pnlDTP.Controls.Add(DTP);
 
+            // A fresh context per load, so headers changed elsewhere are read again rather than
+            // handed back from the previous context's cache.
+            TDB = new TransfersDataContext();
             IWTHead = TDB.IWTHeaders.OrderBy(x => x.IWTNumber).ToList();
             // Assigning a new list to the binding source makes the grid redraw from it.
             bsIWTHeader.DataSource = IWTHead;
@@ -72,6 +76,7 @@ namespace NorvoNor.UserControls
             f.IsNew = false;
             f.IWTNumber = s.ToString();
             f.ShowDialog();
+            f.Dispose();
         }
     }
 }
