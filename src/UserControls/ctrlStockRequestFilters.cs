@@ -90,6 +90,7 @@ namespace NorvoNor.UserControls
             AddForm.TRNumber = TRNum.ToString();
             AddForm.RequestingBranchCode = BCode.ToString();
             AddForm.ShowDialog();
+            AddForm.Dispose();
 
         }
 
@@ -100,8 +101,10 @@ namespace NorvoNor.UserControls
             // the header selection as it was.
             int SelectedRow = view.FocusedRowHandle;
 
-            // A group row has no TransferRequestLine behind it, so the cast below would give null.
-            if (gvDetail.IsGroupRow(SelectedRow)) { return; }
+            // A group row has no TransferRequestLine behind it, and an invalid handle (as set in
+            // gcTR_FocusedViewChanged, or after the last line goes) has no row at all, so the
+            // cast below would give null.
+            if (gvDetail.IsGroupRow(SelectedRow) || !view.IsValidRowHandle(SelectedRow)) { return; }
 
             var SelectRow = view.GetRow(SelectedRow);
            
@@ -199,14 +202,15 @@ namespace NorvoNor.UserControls
         /// </summary>
         void FilterList()
         {
+            // A fresh context per load, so headers changed elsewhere are read again rather than
+            // handed back from the previous context's cache.
+            TDB = new TransfersDataContext();
             switch (FO)
             {
                    
                     case FilterOption.Incomplete:
                         
-                        // ToList runs the query now, so the grid binds to a fixed list. Because
-                        // TDB is one long-lived DataContext, rows it already tracks keep their
-                        // in-memory values on a reload.
+                        // ToList runs the query now, so the grid binds to a fixed list.
                         bsTransferStockRequestHeader.DataSource = TDB.TransferRequestHeaders.Where(x => x.Completed == false).OrderBy(x=>x.TRNumber).ToList();
                         break;
 
