@@ -533,7 +533,9 @@ namespace NorvoNor
                 // to lines are not saved from here.
                 if (IsNewTR == true && TRH.IBTCreated == false)
                 {
-                    SaveLines();
+                    // Lines that fail to save leave the request new and unsaved, so a later save
+                    // writes them.
+                    if (SaveLines() == false) return;
                 }
                 
                 if (this.IsNewTR == true)
@@ -552,12 +554,13 @@ namespace NorvoNor
                 ExistingTransfer(this.TRH.TRNumber);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show((ex.InnerException ?? ex).Message.ToString(), "Transfer Request", MessageBoxButtons.OK, MessageBoxIcon.Error);
             } 
         }
 
-        private void SaveLines()
+        private bool SaveLines()
         {
             try
             {
@@ -577,10 +580,12 @@ namespace NorvoNor
                     }
                     TDB.SubmitChanges();
                 }                               
+                return true;
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show((ex.InnerException ?? ex).Message.ToString(), "Transfer Request", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 

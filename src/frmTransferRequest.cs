@@ -524,7 +524,8 @@ public class frmTransferRequest : XtraForm
     /// Validate and EndEdit push pending edits into the header object before it is read. The header
     /// is inserted only if the number does not exist yet, and rows are written only for a new
     /// request that has no IBT. After that the pool number is marked used and the form reloads the
-    /// request from storage in saved mode.
+    /// request from storage in saved mode. An error is shown and leaves the request new, so it can
+    /// be saved again.
     /// </summary>
     private void btnSave_Click(object sender, EventArgs e)
     {
@@ -547,7 +548,7 @@ public class frmTransferRequest : XtraForm
 
                 TDB.SaveChanges();
 
-                if (IsNewTR && TRH.IBTCreated == false) SaveLines();
+                if (IsNewTR && TRH.IBTCreated == false && !SaveLines()) return;
 
                 if (IsNewTR) NumberPool.SetAsUsedPoolNumber(PoolField, NumberPool.NumberType.TransferRequest);
                 XtraMessageBox.Show("Transfer Request Saved", "Transfer Request", MessageBoxButtons.OK,
@@ -561,17 +562,19 @@ public class frmTransferRequest : XtraForm
                 ExistingTransfer(TRH.TRNumber);
             }
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Transfer Request", MessageBoxButtons.OK,
+                MessageBoxIcon.Error);
         }
     }
 
     /// <summary>
     /// Commits the grid's pending row edit, then inserts each row that is not yet stored, by ID,
-    /// number and branch, and saves after each row. An error is shown in a message box and stops
-    /// the remaining rows.
+    /// number and branch, and saves after each row. An error is shown in a message box, stops
+    /// the remaining rows and returns false, so the request is not reported saved.
     /// </summary>
-    private void SaveLines()
+    private bool SaveLines()
     {
         try
         {
@@ -589,11 +592,13 @@ public class frmTransferRequest : XtraForm
 
                 TDB.SaveChanges();
             }
+            return true;
         }
         catch (Exception ex)
         {
             XtraMessageBox.Show((ex.InnerException ?? ex).Message.ToString(), "Transfer Request", MessageBoxButtons.OK,
                 MessageBoxIcon.Error);
+            return false;
         }
     }
 

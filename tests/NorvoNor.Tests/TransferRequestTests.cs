@@ -88,6 +88,36 @@ public class TransferRequestTests : DialogAnswers
         Assert.Equal(2, Pool(f.TRNumber));
     }
 
+    /// <summary>The database refuses the header, then the lines: each is shown, and the request stays new with its number until a save goes through.</summary>
+    [Fact]
+    public void SaveTheDatabaseRefusesIsShownAndTheRequestStaysNew()
+    {
+        var db = new TransfersDataContext();
+        string Refuse(string table) => $"CREATE TRIGGER Refuse{table} BEFORE INSERT ON {table} BEGIN SELECT RAISE(ABORT, 'refused'); END";
+        db.ExecuteCommand(Refuse("TransferRequestHeader"));
+        try
+        {
+            using var f = NewSaved();
+            Assert.Equal(new[] { "Save", "Transfer Request" }, seen.Skip(seen.Count - 2));
+            db.ExecuteCommand("DROP TRIGGER RefuseTransferRequestHeader");
+            db.ExecuteCommand(Refuse("TransferRequestLine"));
+            for (int i = 0; i < 3; i++) Answer("MessageBoxForm", DialogResult.Yes);   // the third is the save's below, or a wrong "Saved"
+            Call(f, "btnSave_Click");
+            Assert.Equal(1, Pool(f.TRNumber));
+            Assert.Equal("Save", Shown(f));
+            db.ExecuteCommand("DROP TRIGGER RefuseTransferRequestLine");
+            Answer("MessageBoxForm", DialogResult.Yes);
+            Call(f, "btnSave_Click");
+            Assert.Equal(2, Pool(f.TRNumber));
+            Assert.Equal(2, Lines(f).Count);
+        }
+        finally
+        {
+            db.ExecuteCommand("DROP TRIGGER IF EXISTS RefuseTransferRequestHeader");
+            db.ExecuteCommand("DROP TRIGGER IF EXISTS RefuseTransferRequestLine");
+        }
+    }
+
     [Fact]
     public void SavedRequestOpensReadOnlyAndPreviews()
     {
