@@ -524,6 +524,7 @@ namespace NorvoNor
             // 
             // meNotes
             // 
+            this.meNotes.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsTransferRequestHeader, "Notes", true));
             this.meNotes.Location = new System.Drawing.Point(8, 60);
             this.meNotes.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.meNotes.Name = "meNotes";

@@ -861,9 +861,9 @@ public class frmTransferRequest : XtraForm
     }
 
     /// <summary>
-    /// Header text boxes bind to bsTransferRequestHeader and the grid binds to
-    /// bsTransferRequestLine. The cancel reason and notes boxes are not bound, so their text
-    /// reaches storage only through the cancel call.
+    /// Header text boxes, the notes box among them, bind to bsTransferRequestHeader and the grid
+    /// binds to bsTransferRequestLine. The cancel reason box is not bound, so its text reaches
+    /// storage only through the cancel call.
     /// </summary>
     private void InitializeComponent()
     {
@@ -1368,6 +1368,7 @@ public class frmTransferRequest : XtraForm
         // 
         // meNotes
         // 
+        meNotes.DataBindings.Add(new Binding("EditValue", bsTransferRequestHeader, "Notes", true));
         meNotes.Location = new Point(8, 60);
         meNotes.Margin = new Padding(3, 4, 3, 4);
         meNotes.Name = "meNotes";

@@ -50,7 +50,7 @@ public class TransferRequestTests : DialogAnswers
         typeof(Control).GetMethod("OnKeyDown", Any).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
     }
 
-    /// <summary>A new request to Durban: BAG100, TENT600 and BAG100 scanned, TENT600 set to 3, the last line deleted, saved.</summary>
+    /// <summary>A new request to Durban: BAG100, TENT600 and BAG100 scanned, TENT600 set to 3, the last line deleted, notes typed, saved.</summary>
     frmTransferRequest NewSaved()
     {
         var f = new frmTransferRequest { IsNewTR = true };
@@ -72,6 +72,7 @@ public class TransferRequestTests : DialogAnswers
         grid.FocusedRowHandle = 2;
         Answer("Remove Line", DialogResult.Yes);
         Call(f, "bbtnDlete_ButtonClick", null, null);
+        All((Control)Get(f, "meNotes")).OfType<TextBox>().Single().Text = "Urgent for the weekend";
         Answer("Save", DialogResult.Yes);
         Answer("Transfer Request", DialogResult.OK);
         Call(f, "btnSave_Click");
@@ -86,6 +87,7 @@ public class TransferRequestTests : DialogAnswers
         Assert.Equal("Preview EMail Cancel readonly", Shown(f));
         Assert.Equal(3150, new TransfersDataContext().ExecuteQuery<double>("SELECT Exclusive FROM TransferRequestHeader WHERE TRNumber = {0} AND Closed = 1", f.TRNumber).Single());
         Assert.Equal(2, Pool(f.TRNumber));
+        Assert.Equal("Urgent for the weekend", Header(f).Notes);
     }
 
     /// <summary>The database refuses the header, then the lines: each is shown, and the request stays new with its number until a save goes through.</summary>
