@@ -707,7 +707,7 @@ namespace NorvoNor
             this.colQuantity.OptionsColumn.AllowSize = false;
             this.colQuantity.OptionsColumn.FixedWidth = true;
             this.colQuantity.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Quantity", "{0:0}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "QTyRequest", "{0:0}")});
             this.colQuantity.Visible = true;
             this.colQuantity.VisibleIndex = 3;
             this.colQuantity.Width = 50;

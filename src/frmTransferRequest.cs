@@ -1553,7 +1553,7 @@ public class frmTransferRequest : XtraForm
         colQuantity.OptionsColumn.FixedWidth = true;
         colQuantity.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[]
         {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Quantity", "{0:0}")
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "QTyRequest", "{0:0}")
         });
         colQuantity.Visible = true;
         colQuantity.VisibleIndex = 3;

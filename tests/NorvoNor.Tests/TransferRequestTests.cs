@@ -126,6 +126,7 @@ public class TransferRequestTests : DialogAnswers
         using var f = Open("JHBTR00001");
         Assert.Equal(2, Lines(f).Count);
         Assert.Equal("Preview EMail Cancel readonly", Shown(f));
+        Assert.Equal("3", typeof(GridView).GetMethod("SummaryText", Any).Invoke(Get(f, "gridVLineItems"), new[] { Get(f, "colQuantity") }));
         Answer("Preview", p => p.Close());
         Call(f, "btnPreview_Click");
         Assert.Contains("StockRequest JHBTR00001", seen.Single());
