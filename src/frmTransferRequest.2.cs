@@ -176,8 +176,10 @@ namespace NorvoNor
                     IsSaved = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show((ex.InnerException ?? ex).Message.ToString(), "Transfer Request", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Close();
             }
 
 

@@ -198,8 +198,11 @@ public class frmTransferRequest : XtraForm
                 IsSaved = false;
             }
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Transfer Request", MessageBoxButtons.OK,
+                MessageBoxIcon.Error);
+            Close();
         }
     }
 
