@@ -198,8 +198,8 @@ namespace NorvoNor
                 // keyed by number plus requesting branch, and both sides are trimmed before
                 // comparing.
                 TRH = TDB.TransferRequestHeaders.Where(x => x.TRNumber == TRNumber && x.FromBranchCode.Trim() == this.RequestingBranchCode.Trim()).FirstOrDefault();
-                // When no match is found, the bindings stay cleared but IsSaved is still set.
-                // Closing then goes through the saved path.
+                // When no match is found, the bindings stay cleared and IsSaved is not set, so
+                // closing does not read the missing header.
                 if (TRH != null)
                 {
                     // A single header object is bound directly, so the header BindingSource holds
@@ -215,9 +215,9 @@ namespace NorvoNor
                     
                     SetButtons();
                 }
-                // Reaching this point means the request came from the database, so closing the
-                // form must not offer to cancel a pool number.
-                IsSaved = true;
+                // A request found here came from the database, so closing the form must not offer
+                // to cancel a pool number.
+                IsSaved = TRH != null;
             }
             catch (Exception ex)
             {

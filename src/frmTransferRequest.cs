@@ -209,8 +209,8 @@ public class frmTransferRequest : XtraForm
     /// <summary>
     /// Clears both binding sources, then loads the header and its rows by number and
     /// RequestingBranchCode. If no header is found, nothing is bound and the buttons keep their
-    /// previous state. IsSaved is set either way, so closing will not offer to release a pool
-    /// number.
+    /// previous state. IsSaved is set only when a header is found, so closing reads no missing
+    /// header; a loaded request is not new, so closing will not offer to release a pool number.
     /// </summary>
     private void ExistingTransfer(string TRNumber)
     {
@@ -237,7 +237,7 @@ public class frmTransferRequest : XtraForm
                 SetButtons();
             }
 
-            IsSaved = true;
+            IsSaved = TRH != null;
         }
         catch (Exception ex)
         {
