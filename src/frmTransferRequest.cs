@@ -1527,7 +1527,7 @@ public class frmTransferRequest : XtraForm
         bbtnItemcode.AutoHeight = false;
         bbtnItemcode.Buttons.AddRange(new[]
         {
-            new EditorButton(ButtonPredefines.Close, "...", -1, true, true, false, ImageLocation.MiddleCenter,
+            new EditorButton(ButtonPredefines.Ellipsis, "...", -1, true, true, false, ImageLocation.MiddleCenter,
                 null, new DevExpress.Utils.KeyShortcut(Keys.None), serializableAppearanceObject2, "", null, null,
                 true)
         });
