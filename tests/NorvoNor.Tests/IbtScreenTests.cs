@@ -309,6 +309,8 @@ public class IbtScreenTests : IDisposable
         Answer("Maintain Customers", m => m.DialogResult = DialogResult.Cancel);
         Click(f, "btnSearchCust");   // closed without a pick: the customer stays
         Assert.Equal("TRAIL01", Header(f).CustomerNumber);
+        Click(f, "btnImportGRV");   // no GRV chosen: nothing comes in
+        Assert.Empty(Lines(f));
         Get<DevExpress.XtraEditors.LookUpEdit>(f, "leGRVNumbers").EditValue = "JHBGRV00002";
         Click(f, "btnImportGRV");
         Assert.Equal("BOOT300 0 8 600", string.Join(" / ", Lines(f).Select(l => $"{l.PartNumber} {l.OHTransQty} {l.ConsTransQty} {l.UnitCost}")));
