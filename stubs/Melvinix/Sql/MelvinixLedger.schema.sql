@@ -1,7 +1,7 @@
 -- Stand-in for the suite's ledger tables (not the maker's schema): what the ledger stand-ins in
 -- stubs/Melvinix/Ledger write and read. SQLite dialect; run for every branch database.
 
--- Customer payments; frmIBTcs.4.cs deletes by CustomerNumber, [Payment Type], InvoiceNumber.
+-- Customer payments; frmIBTcs.Actions.cs deletes by CustomerNumber, [Payment Type], InvoiceNumber.
 CREATE TABLE Payment (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     InvoiceNumber TEXT, PaymentDate DATETIME, CustomerNumber TEXT, CustomerName TEXT,
@@ -10,7 +10,7 @@ CREATE TABLE Payment (
     PaymentNumber TEXT, Change REAL, [Payment Type] TEXT, InvoiceTotal REAL,
     TillName TEXT, CashDrawer TEXT, CardNumber TEXT, Rounding REAL, Notes TEXT, BranchCode TEXT);
 
--- Customer journal; frmIBTcs.4.cs deletes by client, JournalDesc, RefInv.
+-- Customer journal; frmIBTcs.Actions.cs deletes by client, JournalDesc, RefInv.
 CREATE TABLE Journal (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     client TEXT, JournalDate DATETIME, JournalDesc TEXT, JournalNumber TEXT, Amount REAL,
