@@ -38,28 +38,27 @@ namespace NorvoNor
                         // it is closed. Otherwise nothing is changed, and the user is told so.
                         if (IBTH.Processed)
                         {
-                            List<TransfersIBTLine> x = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
+                            List<TransfersIBTLine> Lines = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
 
-                            var y = false; var y1 = false;
+                            var IsFirearm = false;
 
-                            foreach (var l in x)
+                            foreach (var l in Lines)
                             {
                                 var sItemcode = l.PartNumber;
                                 var dOHTrans = l.OHTransQty;
                                 var dConsTrans = l.ConsTransQty;
                                 var dMarkuptotal = l.MarkUpTotal;
                                 var sWarehouse = l.Warehouse;
-                                y = l.SerialItem;
-                                y1 = false;
+                                IsFirearm = false;
 
                                 // A line counts as a firearm when the item's inventory group
                                 // equals the firearms group by ordinal (case-sensitive)
                                 // comparison. Firearm lines skip the line-level stock return,
                                 // because their stock is put back per serial number further down.
                                 if (string.Compare(FirearmsDL.GetFirearmsInventoryGroup(), InventoryDL.GetInventoryItemGroup(l.PartNumber), StringComparison.Ordinal) == 0)
-                                    y1 = true;
+                                    IsFirearm = true;
 
-                                if (!y1)
+                                if (!IsFirearm)
                                 {
                                     // Returned stock is added back to the warehouse with "+".
                                     // Alias items get the same quantity negated on the alias OUT
@@ -92,25 +91,25 @@ namespace NorvoNor
                                     // On a consignment IBT, each line writes an IBTIssue
                                     // consignment record for its OH transfer quantity, whether or
                                     // not the line is a firearm.
-                                    CustConsignments.InsertCustConsignments(IBTH.IBTNumber, CustConsignments.DocType.IBTIssue, l.PartNumber, Convert.ToDouble(l.OHTransQty), Convert.ToDouble(l.UnitCost), Convert.ToDouble(l.Total), "NONE",
-                                        IBTH.CustomerNumber, l.Warehouse, Convert.ToDouble(l.Total), "", l.AliasItemcode);
+                                    CustConsignments.InsertCustConsignments(IBTH.IBTNumber, CustConsignments.DocType.IBTIssue, l.PartNumber, l.OHTransQty, l.UnitCost, l.Total, "NONE",
+                                        IBTH.CustomerNumber, l.Warehouse, l.Total, "", l.AliasItemcode);
                                 }
                             }
 
                             //Serial numbers
                             List<TransfersIBTSerialNumber> SNS = bsTransfersIBTSerialNumber.List.OfType<TransfersIBTSerialNumber>().ToList();
-                            bool SerialDris = false;
+                            bool SerialDispatched = false;
                             foreach (TransfersIBTSerialNumber SN in SNS)
                             {
                                 var sitemcode = SN.PartNumber;
                                 var SerialWarehouse = SN.Warehouse;
                                 var sSerialNumber = SN.SerialNumber;
                                 var SerialFAReg = SN.FARegID;
-                                SerialDris = SN.Dispatched;
+                                SerialDispatched = SN.Dispatched;
 
-                                if (!SerialDris)
+                                if (!SerialDispatched)
                                 {
-                                    if (SN.IsFirearm && !SerialDris)
+                                    if (SN.IsFirearm && !SerialDispatched)
                                     {
                                         InventoryDL.UpdateInvSerialNumObjectTypeFA(IWTNumber, InventoryDL.ObjectType.IBTOut, SerialFAReg);
 
@@ -119,8 +118,8 @@ namespace NorvoNor
                                         // same part number. With no match, the share is 0 and both
                                         // stock updates below are skipped.
                                         int nSerials = SNS.Count(s => s.PartNumber == sitemcode);
-                                        var dSerialOHQty = x.Where(line => line.PartNumber == sitemcode).Sum(line => line.OHTransQty) / nSerials;
-                                        var dSerialConsQty = x.Where(line => line.PartNumber == sitemcode).Sum(line => line.ConsTransQty) / nSerials;
+                                        var dSerialOHQty = Lines.Where(line => line.PartNumber == sitemcode).Sum(line => line.OHTransQty) / nSerials;
+                                        var dSerialConsQty = Lines.Where(line => line.PartNumber == sitemcode).Sum(line => line.ConsTransQty) / nSerials;
 
                                         if (dSerialOHQty > 0)
                                         {
@@ -178,7 +177,7 @@ namespace NorvoNor
                                 FinancialDLLinq.InsertCustJournal(IBTH.CustomerNumber, DateTime.Now.Date, "IBTInvoice-Cancel", IWTNumber, IBTH.Inclusive * -1, IWTNumber, "", IBTH.Inclusive * -1, PubClass.PUserName, false);
                             }
 
-                            Loging.Log(DateTime.Now, PubClass.PUserName, AuditTrail.FunctionType.IBT, AuditTrail.ActionType.InterBranchCancelled, IBTH.IBTNumber.Trim(), AuditTrail.ObjectType.InterBranch, "", "", "", "IBT");
+                            Logging.Log(DateTime.Now, PubClass.PUserName, AuditTrail.FunctionType.IBT, AuditTrail.ActionType.InterBranchCancelled, IBTH.IBTNumber.Trim(), AuditTrail.ObjectType.InterBranch, "", "", "", "IBT");
 
 
                         }
@@ -204,7 +203,7 @@ namespace NorvoNor
                     // Reloads the IBT whether or not an exception was caught, so the form shows
                     // what actually reached the database.
                     TDB.Refresh(RefreshMode.OverwriteCurrentValues, IBTH);
-                    ExcistingIBT(IBTH.IBTNumber.Trim());
+                    ExistingIBT(IBTH.IBTNumber.Trim());
                 }
                 else
                 {
@@ -247,7 +246,7 @@ namespace NorvoNor
                     Validate();
                     bsTransfersIBTHeader.EndEdit();
                     TDB.SubmitChanges();
-                    ExcistingIBT(IBTH.IBTNumber);
+                    ExistingIBT(IBTH.IBTNumber);
                 }
             }
         }
@@ -258,7 +257,7 @@ namespace NorvoNor
             // saved state.
             IBTH.TransactionClosed = true;
             SaveOnly();
-            ExcistingIBT(IWTNumber);
+            ExistingIBT(IWTNumber);
         }
 
         private void btnPrintPickingList_Click(object sender, EventArgs e)
@@ -266,7 +265,7 @@ namespace NorvoNor
             // Saves and reloads first, so the picking list prints from the stored data and not
             // from unsaved edits on the form.
             SaveOnly();
-            ExcistingIBT(IWTNumber);
+            ExistingIBT(IWTNumber);
             MelvinixPrinting.Classes.IBT.PrintIBTPickingList(IWTNumber, IBTH.CustomerNumber, true);
         }
 
@@ -275,11 +274,11 @@ namespace NorvoNor
             DialogResult result = XtraMessageBox.Show("Continue to convert this IBT to Consignment?", "Convert IBT", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (result == DialogResult.Yes)
             {
-                List<TransfersIBTLine> x = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
-                foreach (var l in x)
+                List<TransfersIBTLine> Lines = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
+                foreach (var l in Lines)
                 {
-                    CustConsignments.InsertCustConsignments(IBTH.IBTNumber, CustConsignments.DocType.IBTCons, l.PartNumber, Convert.ToDouble(l.OHTransQty), Convert.ToDouble(l.UnitCost), Convert.ToDouble(l.Total), "NONE",
-                    IBTH.CustomerNumber, l.Warehouse, Convert.ToDouble(l.Total), "", l.AliasItemcode);
+                    CustConsignments.InsertCustConsignments(IBTH.IBTNumber, CustConsignments.DocType.IBTCons, l.PartNumber, l.OHTransQty, l.UnitCost, l.Total, "NONE",
+                    IBTH.CustomerNumber, l.Warehouse, l.Total, "", l.AliasItemcode);
                 }
 
                 // The original invoice journal and IBT payment are deleted before the Cons records
@@ -292,9 +291,9 @@ namespace NorvoNor
                 // GetNextItemNumber returns "reference,number". The first part is the reference
                 // stored on the payment, and the second is the pool index released by
                 // SetAsUsedPoolNumber. For example, "X12,12" gives strrecno "X12" and intrecno 12.
-                string[] A = strrecno.Split(',');
-                strrecno = A[0].ToString();
-                int intrecno = Convert.ToInt32(A[1].ToString());
+                string[] Parts = strrecno.Split(',');
+                strrecno = Parts[0];
+                int intrecno = Convert.ToInt32(Parts[1]);
 
                 FinancialDLLinq.InsertCustPayment(IWTNumber, DateTime.Now.Date, IBTH.CustomerNumber, IBTH.CustomerName, "", "", PubClass.PUserName, 0, 0, 0, 0, 0, 0, 0, strrecno, 0, "IBT Cons", 0, PubClass.TillName, PubClass.CashDrawer, "", 0, "", BranchCode);
                 FinancialDLLinq.InsertCustJournal(IBTH.CustomerNumber, DateTime.Now.Date, "IBTInvoice Cons", IWTNumber, 0, IWTNumber, "", 0, PubClass.PUserName, false);
@@ -302,20 +301,20 @@ namespace NorvoNor
                 // The number is marked used only after the payment and journal have been inserted.
                 NumberPool.SetAsUsedPoolNumber(intrecno, NumberPool.NumberType.IBTPICKREF);
 
-                Loging.Log(DateTime.Now, PubClass.PUserName, AuditTrail.FunctionType.IBT, AuditTrail.ActionType.InterBranchConvertToCons, IWTNumber, AuditTrail.ObjectType.InterBranch, "", "", "", "IBT");
+                Logging.Log(DateTime.Now, PubClass.PUserName, AuditTrail.FunctionType.IBT, AuditTrail.ActionType.InterBranchConvertToCons, IWTNumber, AuditTrail.ObjectType.InterBranch, "", "", "", "IBT");
 
                 // The consignment flag is set last, after all the consignment records and
                 // financial entries have been written.
                 DB.ExecuteCommand("UPDATE TransfersIBTHeader SET IsConsignment = 1 WHERE IBTNumber = {0}", IBTH.IBTNumber);
                 TDB.Refresh(RefreshMode.OverwriteCurrentValues, IBTH);
                 bsTransfersIBTHeader.ResetCurrentItem();
-                ExcistingIBT(IBTH.IBTNumber);
+                ExistingIBT(IBTH.IBTNumber);
             }
         }
 
         private void btnNewTask_Click(object sender, EventArgs e)
         {
-            string s = "";
+            string sRecipient = "";
             string sTaskFor = IBTH.UserName.ToUpper().Trim();
             string sCreatedBy = PubClass.PUserName.ToUpper().Trim();
 
@@ -323,14 +322,14 @@ namespace NorvoNor
             // the task. Names are compared trimmed and upper-cased.
             if (sCreatedBy != sTaskFor)
             {
-                s = sTaskFor;
+                sRecipient = sTaskFor;
             }
 
             var f = new frmTask();
             f.iAction = 1;
             f.iTransactionType = "IBT";
             f.iTransactionNumber = IBTH.IBTNumber;
-            f.AdditionalRecipient = s;
+            f.AdditionalRecipient = sRecipient;
             f.iName = IBTH.CustomerName;
             f.IsfromMainTask = false;
             f.StartPosition = FormStartPosition.CenterScreen;

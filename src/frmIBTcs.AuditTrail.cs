@@ -18,6 +18,6 @@ namespace NorvoNor
 		/// One shared logger for every instance of the transfer screen; static, so it lives for the
 		/// whole process.
 		/// </summary>
-		public static AuditTrail Loging = new AuditTrail();
+		public static AuditTrail Logging = new AuditTrail();
 	}
 }

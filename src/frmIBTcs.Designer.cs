@@ -6,9 +6,7 @@ namespace NorvoNor
         /// The customer and header fields sit at the top, the lines and serial items in two tabs,
         /// the notes, cancel note, GRV import and totals below them and the buttons at the bottom.
         /// The header editors bind to bsTransfersIBTHeader, the grids to bsTransfersIBTLines and
-        /// bsTransfersIBTSerialNumber, and the GRV lookup to bsGRVList. The lines grid's columns
-        /// are added so that their handles are the ones gvSILines_CellValueChanged tests:
-        /// 5 OHTransQty, 7 ConsTransQty, 8 UnitCost, 10 MarkUpPerc.
+        /// bsTransfersIBTSerialNumber, and the GRV lookup to bsGRVList.
         /// </summary>
         private void InitializeComponent()
         {

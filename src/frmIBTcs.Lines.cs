@@ -1,5 +1,3 @@
-#region
-
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -14,8 +12,6 @@ using MelvinixDataLib;
 using static MelvinixDataLib.InventoryDLLINQ;
 using MelvinixPrinting;
 using melvinix;
-
-#endregion
 
 namespace NorvoNor
 {
@@ -38,7 +34,6 @@ namespace NorvoNor
                 fma.ShowDialog();
 
                 int CustID = PubClass.CUSTId;
-                Cust = new Customer();
                 Cust = DB.Customers.Where(x => x.CustID == CustID).FirstOrDefault();
                 if (Cust == null) return;
 
@@ -92,7 +87,6 @@ namespace NorvoNor
             // since the box is then enabled.
             if (!ISL.txtScanLine.Enabled)
             {
-                ISCLine = new ItemScannedLine();
                 ISCLine = ISL.ISCLine;
                 AddNewLine(ISCLine);
                 ISL.txtScanLine.Enabled = true;
@@ -103,7 +97,7 @@ namespace NorvoNor
         {
             bool SerialItem = Line.IsSerialItem;
 
-            //Check if IWT from Transfer Request!
+            //Check if IBT from Transfer Request!
             if (IsFromTRequest)
             { //editing from transfer request
                 // A line brought in from a transfer request waits with the serial placeholder
@@ -154,7 +148,7 @@ namespace NorvoNor
                 }
             }
             else
-            { //Regular IWT
+            { //Regular IBT
                 //Check add line logic for not tally items
                 if (Line.NotTally && !Line.IsAlias)
                 {
@@ -184,7 +178,7 @@ namespace NorvoNor
                     SILNew.SerailNumber = Line.Serialnumber;
                     SILNew.Warehouse = Line.ItemWarehouse;
                     SILNew.Total = Line.LRCost;
-                    SILNew.TAX = (double) Line.TaxPercentage;
+                    SILNew.TAX = Line.TaxPercentage;
                     SILNew.IsAlias = Line.IsAlias;
                     // "NA" marks a line with no colour, size or alias variant; alias lines are
                     // matched on AliasItemcode, so "NA" must not clash with a real alias code.
@@ -232,7 +226,7 @@ namespace NorvoNor
                     // Alias-only scans merge with the line of the same alias code; plain items
                     // merge with the line of the same part number, so one part's variants stay on
                     // separate lines.
-                    object Srch = new object();
+                    TransfersIBTLine Srch;
                     if (Line.IsAliasOnly)
                     {
                         Srch = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList().Find(f => f.AliasItemcode == Line.AliasItemCode); 
@@ -308,16 +302,15 @@ namespace NorvoNor
                         SILNew.SerailNumber = Line.Serialnumber;
                         SILNew.Warehouse = Line.ItemWarehouse;
                         SILNew.Total = Line.LRCost;
-                        SILNew.TAX = (double) Line.TaxPercentage;
+                        SILNew.TAX = Line.TaxPercentage;
                         SILNew.IsAlias = Line.IsAlias;
                         SILNew.CreditQty = 0;
 
                         if (Line.IsAliasOnly)
                         {
-                            InventoryAliasList InvAl = new InventoryAliasList();
                             // For alias-only scans the on-hand figures, colour and size come from
                             // the alias record instead of the scanned line.
-                            InvAl = Inventories.GetAlias(Line.AliasItemCode);
+                            InventoryAliasList InvAl = Inventories.GetAlias(Line.AliasItemCode);
                             SILNew.OHAvailable = InvAl.CurrentOnHand;
                             SILNew.ConsOHAvailable = InvAl.CurrentConsOnHand;
                             SILNew.Colour = InvAl.Colour;
@@ -369,10 +362,9 @@ namespace NorvoNor
         {
             bool Result = false;
 
-            object Srch = new object();
             // Serial numbers are matched by exact string equality across the whole transfer,
             // whatever the part number.
-            Srch = bsTransfersIBTSerialNumber.List.OfType<TransfersIBTSerialNumber>().ToList().Find(f => f.SerialNumber == SerialNumber);
+            TransfersIBTSerialNumber Srch = bsTransfersIBTSerialNumber.List.OfType<TransfersIBTSerialNumber>().ToList().Find(f => f.SerialNumber == SerialNumber);
             int Index = bsTransfersIBTSerialNumber.IndexOf(Srch);
             //serial number already in the list
             if (Index > -1)
@@ -438,7 +430,7 @@ namespace NorvoNor
                         SILAlias.SerailNumber = Line.Serialnumber;
                         SILAlias.Warehouse = Line.ItemWarehouse;
                         SILAlias.Total = Line.LRCost * SILAlias.OHTransQty;
-                        SILAlias.TAX = (double) Line.TaxPercentage;
+                        SILAlias.TAX = Line.TaxPercentage;
                         SILAlias.IsAlias = true;
                         SILAlias.Colour = item.Colour;
                         SILAlias.Size = item.Size;
@@ -455,16 +447,16 @@ namespace NorvoNor
             // transaction is closed, so a closed header keeps its stored figures.
             if (!IBTH.TransactionClosed)
             {
-                List<TransfersIBTLine> List = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
+                List<TransfersIBTLine> Lines = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
                 double TotalLineAmounts = 0;
                 double LineExcl = 0;
                 double LineVat = 0;
                 double TotalAmounts;
 
-                foreach (TransfersIBTLine line in List)
+                foreach (TransfersIBTLine line in Lines)
                 {
-                    var ll = Convert.ToDouble(line.TAX);
-                    double LineTotal = Convert.ToDouble(line.MarkUpTotal);
+                    double TaxPerc = line.TAX;
+                    double LineTotal = line.MarkUpTotal;
                     double lVat = 0;
                     double lExcl = 0;
 
@@ -478,12 +470,12 @@ namespace NorvoNor
                     else
                     {
                         //Calcs
-                        if (ll > 0)
+                        if (TaxPerc > 0)
                         {
                             lExcl = LineTotal;
                             // Tax is added on top of the marked-up amount, e.g. MarkUpTotal 200 at
                             // TAX 15 gives 200 * 1.15 = 230, so lVat = 30 and lExcl = 200.
-                            LineTotal = LineTotal * (ll / 100 + 1);
+                            LineTotal = LineTotal * (TaxPerc / 100 + 1);
                             lVat = LineTotal - lExcl;
                         }
                         else
@@ -549,15 +541,14 @@ namespace NorvoNor
             double Total = 0;
             bool IsSerial = (bool) gvSILines.GetRowCellValue(refIndex, "SerialItem");
 
-            // Column handle 5 is tied to the on-hand transfer quantity checks below; if the grid
-            // columns are reordered these handles must be changed to match.
-            if (e.Column.ColumnHandle == 5 && !IsSerial)
+            // A change to the on-hand transfer quantity is checked against the on-hand figure.
+            if (e.Column.ColumnHandle == colOHTransQty.ColumnHandle && !IsSerial)
             {
-                double AvaiCons = Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "OHAvailable"));
-                double TransCons = Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "OHTransQty"));
+                double AvaiOH = Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "OHAvailable"));
+                double TransOH = Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "OHTransQty"));
                 // Going over the on-hand figure is allowed only after the user says Yes; No caps
                 // OHTransQty at OHAvailable and the total uses the capped value.
-                if (TransCons > AvaiCons)
+                if (TransOH > AvaiOH)
                 {
                     DialogResult result = XtraMessageBox.Show("Transfer Qty is more than the available Qty! Continue?", "Check",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
@@ -573,8 +564,8 @@ namespace NorvoNor
                         // Setting the cell here raises CellValueChanged again for the same column;
                         // by then the quantity equals the available figure, so the prompt does not
                         // repeat.
-                        gvSILines.SetRowCellValue(refIndex, "OHTransQty", AvaiCons);
-                        OHQty = Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "ConsTransQty")) + AvaiCons;
+                        gvSILines.SetRowCellValue(refIndex, "OHTransQty", AvaiOH);
+                        OHQty = Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "ConsTransQty")) + AvaiOH;
                         Cost = Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "UnitCost"));
                     }
                 }
@@ -593,9 +584,9 @@ namespace NorvoNor
                 gvSILines.SetRowCellValue(refIndex,"MarkUpTotal", Total * MUP);
             }
 
-            // Column handle 7 gets the same check against the consignment on-hand figure, capping
-            // ConsTransQty when the user says No.
-            if (e.Column.ColumnHandle == 7 && !IsSerial)
+            // A consignment quantity change gets the same check against the consignment on-hand
+            // figure, capping ConsTransQty when the user says No.
+            if (e.Column.ColumnHandle == colConsTransQty.ColumnHandle && !IsSerial)
             {
                 double AvaiCons = Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "ConsOHAvailable"));
                 double TransCons = Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "ConsTransQty"));
@@ -630,9 +621,9 @@ namespace NorvoNor
                 gvSILines.SetRowCellValue(refIndex, "MarkUpTotal", Total * MUP);
             }
 
-            // Column handle 8 is recalculated for serial and non-serial lines alike, with no
+            // A unit cost change is recalculated for serial and non-serial lines alike, with no
             // quantity check.
-            if (e.Column.ColumnHandle == 8)
+            if (e.Column.ColumnHandle == colUnitCost.ColumnHandle)
             {
                 OHQty = Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "OHTransQty")) +
                         Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "ConsTransQty"));
@@ -643,9 +634,9 @@ namespace NorvoNor
                 gvSILines.SetRowCellValue(refIndex,"MarkUpTotal", Total * MUP);
             }
 
-            // Column handle 10 reads MarkUpPerc again in case the change was to the mark-up
+            // A mark-up change reads MarkUpPerc again in case the change was to the mark-up
             // itself, then rebuilds MarkUpTotal from it.
-            if (e.Column.ColumnHandle == 10)
+            if (e.Column.ColumnHandle == colMarkUpPerc.ColumnHandle)
             {
                 OHQty = Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "OHTransQty")) +
                         Convert.ToDouble(gvSILines.GetRowCellValue(refIndex, "ConsTransQty"));
@@ -671,18 +662,18 @@ namespace NorvoNor
                     // Current is taken before RemoveCurrent, because after removal the binding
                     // source moves to another row and the reference to the deleted line would be
                     // gone.
-                    TransfersIBTLine SILNew = (TransfersIBTLine) bsTransfersIBTLines.Current;
+                    TransfersIBTLine SILDelete = (TransfersIBTLine) bsTransfersIBTLines.Current;
 
                     //Check if Serial Item!
-                    if (SILNew.SerialItem)
+                    if (SILDelete.SerialItem)
                     {
                         List<TransfersIBTSerialNumber> ListSer =
                             bsTransfersIBTSerialNumber.List.OfType<TransfersIBTSerialNumber>()
-                                .Where(x => x.PartNumber == SILNew.PartNumber).ToList();
+                                .Where(x => x.PartNumber == SILDelete.PartNumber).ToList();
                         // Where other lines share the part number, each carries its own serial,
                         // and only this line's serial goes with it.
-                        if (bsTransfersIBTLines.List.OfType<TransfersIBTLine>().Count(l => l.PartNumber == SILNew.PartNumber) > 1)
-                            ListSer = ListSer.Where(x => x.SerialNumber == SILNew.SerailNumber).ToList();
+                        if (bsTransfersIBTLines.List.OfType<TransfersIBTLine>().Count(l => l.PartNumber == SILDelete.PartNumber) > 1)
+                            ListSer = ListSer.Where(x => x.SerialNumber == SILDelete.SerailNumber).ToList();
 
                         foreach (TransfersIBTSerialNumber ser in ListSer)
                         {
@@ -704,7 +695,7 @@ namespace NorvoNor
                     {
                         // DeleteOnSubmit is given the same object removed from the grid above, so
                         // the context deletes exactly the row the user confirmed.
-                        TDB.TransfersIBTLines.DeleteOnSubmit(SILNew);
+                        TDB.TransfersIBTLines.DeleteOnSubmit(SILDelete);
                     }
 
                     if (IBTH.IsSaved)

@@ -121,11 +121,11 @@ namespace NorvoNor
                             }
                             scope.Complete();
                         }
-                        ExcistingIBT(IWTNumber);
+                        ExistingIBT(IWTNumber);
                     }
                     catch (Exception ex)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message.ToString(), "Error Saving IBT", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "Error Saving IBT", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -142,7 +142,6 @@ namespace NorvoNor
                 bsTransfersIBTLines.EndEdit();
                 List<TransfersIBTLine> Lines = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
                 foreach (TransfersIBTLine Line in Lines) {
-                    IBTLine = new TransfersIBTLine();
                     IBTLine = Line;
 
                     // Descriptions longer than 49 characters are cut to their first 48 characters.
@@ -162,7 +161,6 @@ namespace NorvoNor
                 bsTransfersIBTSerialNumber.EndEdit();
                 List<TransfersIBTSerialNumber> Serials = bsTransfersIBTSerialNumber.List.OfType<TransfersIBTSerialNumber>().ToList();
                 foreach (TransfersIBTSerialNumber Line in Serials) {
-                    IBTSerialLine = new TransfersIBTSerialNumber();
                     IBTSerialLine = Line;
 
                     bool Exist = TDB.TransfersIBTSerialNumbers.Where(x => x.ID == Line.ID).Select(IL => IL.SerialNumber).FirstOrDefault() != null;
@@ -174,7 +172,7 @@ namespace NorvoNor
             }
             catch (Exception ex)
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message.ToString(), "Error Saving Invoice", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "Error Saving Invoice", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -349,7 +347,7 @@ namespace NorvoNor
 
                     FinancialDLLinq.InsertCustJournal(
                         ibtHeader.CustomerNumber, DateTime.Now.Date,
-                        $"IBTInvoice Cons", transferNumber,
+                        "IBTInvoice Cons", transferNumber,
                         0, transferNumber, "",
                         ibtHeader.Inclusive, PubClass.PUserName, false,
                         externalConn
@@ -361,14 +359,14 @@ namespace NorvoNor
                         transferNumber, DateTime.Now.Date,
                         ibtHeader.CustomerNumber, ibtHeader.CustomerName, "", "",
                         PubClass.PUserName, ibtHeader.Inclusive, 0, 0, 0, 0, 0, 0,
-                        custPaymentNumber, 0, $"IBT", ibtHeader.Inclusive,
+                        custPaymentNumber, 0, "IBT", ibtHeader.Inclusive,
                         PubClass.TillName, PubClass.CashDrawer, "", 0, "", branchCode,
                         externalConn
                     );
 
                     FinancialDLLinq.InsertCustJournal(
                         ibtHeader.CustomerNumber, DateTime.Now.Date,
-                        $"IBTInvoice", transferNumber,
+                        "IBTInvoice", transferNumber,
                         ibtHeader.Inclusive, transferNumber, "",
                         ibtHeader.Inclusive, PubClass.PUserName, false,
                         externalConn
@@ -379,7 +377,7 @@ namespace NorvoNor
                 // and inside the same transaction.
                 NumberPool.SetAsUsedPoolNumber(payPoolNum, NumberPool.NumberType.CustomerPaymentsNumber, externalConn);
 
-                Loging.Log(DateTime.Now, PubClass.PUserName, AuditTrail.FunctionType.W, AuditTrail.ActionType.IBTPro,
+                Logging.Log(DateTime.Now, PubClass.PUserName, AuditTrail.FunctionType.W, AuditTrail.ActionType.IBTPro,
                     transferNumber, AuditTrail.ObjectType.IBT, "", "", "", "IBT", externalConn
                 );
 
@@ -412,7 +410,7 @@ namespace NorvoNor
 
             IBTH = (TransfersIBTHeader)bsTransfersIBTHeader.Current;
             IBTH.Processed = true;
-            bool isFarmsInvolved = false;
+            bool isFirearmsInvolved = false;
             try
             {
                 // All stock, consignment, serial, payment, journal and audit writes share this
@@ -426,12 +424,12 @@ namespace NorvoNor
                     conn.Open();
 
                     bool linesOk = ProcessIBTLines(currentLines, IBTH.IBTNumber, BCode, ToBCode, AllowInterBranch, IBTH, conn);
-                    bool serialsOk = ProcessSerialNumbers(currentSerials, IBTH.IBTNumber, out isFarmsInvolved, conn);
+                    bool serialsOk = ProcessSerialNumbers(currentSerials, IBTH.IBTNumber, out isFirearmsInvolved, conn);
                     bool headerOk = UpdateHeaderAndFinancials(IBTH, IBTH.IBTNumber, BranchCode, conn);
 
                     // The helpers only ever return true and report failure by throwing, so this
                     // check acts as a second guard and the throw path does the real work.
-                    if (!(linesOk && serialsOk != false && headerOk))
+                    if (!(linesOk && serialsOk && headerOk))
                         throw new InvalidOperationException("IBT processing failed");
 
                     // The IBT is marked processed last, inside the scope, so a failed run leaves
@@ -449,14 +447,14 @@ namespace NorvoNor
                     // request, and only after the processing transaction has committed.
                     MoveToStockInTransit();
 
-                    if (isFarmsInvolved)
+                    if (isFirearmsInvolved)
                     {
                         ShowFirearmDispatchForm(IBTH);
                     }
                 }
                 else
                 {
-                    if (isFarmsInvolved)
+                    if (isFirearmsInvolved)
                     {
                         DialogResult result1 = DevExpress.XtraEditors.XtraMessageBox.Show("Continue to Dispatch this/these Firearms?", "Inter-Branch Transfer", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                         if (result1 == System.Windows.Forms.DialogResult.Yes)
@@ -466,7 +464,7 @@ namespace NorvoNor
                     }
                 }
 
-                ExcistingIBT(IBTH.IBTNumber);
+                ExistingIBT(IBTH.IBTNumber);
             }
             catch (Exception ex)
             {
@@ -479,7 +477,7 @@ namespace NorvoNor
             MelvinixFAC.frmDispatchInvoiceFirearms frmDispatch = new MelvinixFAC.frmDispatchInvoiceFirearms
             {
                 InvoiceNumber = header.IBTNumber,
-                InvoiceDate = Convert.ToDateTime(header.IBTDate),
+                InvoiceDate = header.IBTDate,
                 CustomerNumber = header.CustomerNumber,
                 IsFromTransfer = true
             };
@@ -489,20 +487,16 @@ namespace NorvoNor
 
         private void MoveToStockInTransit()
         {
-            List<TransfersIBTLine> ITLines = new List<TransfersIBTLine>();
-            ITLines = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
-            TransferRequestHeader RequestHeader = new TransferRequestHeader();
+            List<TransfersIBTLine> ITLines = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
             // The request header and lines are matched on the order number and the requesting
             // branch. A transfer line with no matching request line (one imported from a GRV, say)
             // goes in transit with a requested quantity of 0, to the warehouse of the request's
             // first line.
-            RequestHeader = TDB.TransferRequestHeaders.Where(x => x.TRNumber == IBTH.OrderNumber && x.FromBranchCode == IBTH.RequestBranchCode).FirstOrDefault();
-            List<TransferRequestLine> RequestLines = new List<TransferRequestLine>();
-            RequestLines = TDB.TransferRequestLines.Where(x => x.TRNumber == IBTH.OrderNumber && x.BranchCode == IBTH.RequestBranchCode).ToList();
+            TransferRequestHeader RequestHeader = TDB.TransferRequestHeaders.Where(x => x.TRNumber == IBTH.OrderNumber && x.FromBranchCode == IBTH.RequestBranchCode).FirstOrDefault();
+            List<TransferRequestLine> RequestLines = TDB.TransferRequestLines.Where(x => x.TRNumber == IBTH.OrderNumber && x.BranchCode == IBTH.RequestBranchCode).ToList();
 
             foreach (TransfersIBTLine item in ITLines) {
-                TransferRequestLine RequestLine = new TransferRequestLine();
-                RequestLine = RequestLines.Where(x => x.PartNumber == item.PartNumber).FirstOrDefault() ?? new TransferRequestLine { Warehouse = RequestLines.First().Warehouse };
+                TransferRequestLine RequestLine = RequestLines.Where(x => x.PartNumber == item.PartNumber).FirstOrDefault() ?? new TransferRequestLine { Warehouse = RequestLines.First().Warehouse };
 
                 TransferStockInTransit ItemLine = new TransferStockInTransit();
                 ItemLine.IBTNumber = IBTH.IBTNumber;
@@ -623,7 +617,7 @@ namespace NorvoNor
 
         private void bbtnPartNumber_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            // Reads the lines grid using SelectedRow, which the serial grid's events set.
+            // Reads the lines grid using SelectedRow, which the row events of both grids set.
             object ItemNumPass = gvSILines.GetRowCellValue(SelectedRow, "PartNumber");
             clsFormView.ViewInventory(ItemNumPass.ToString());
         }
@@ -661,22 +655,22 @@ namespace NorvoNor
                 ILine.Description = Line.Description;
                 // Unit cost is the discounted line total divided by quantity, rounded to 2 places;
                 // e.g. 100.00 over 3 gives 33.33. A zero or missing quantity is not guarded here.
-                ILine.UnitCost = Math.Round(Convert.ToDouble(Line.DiscountedTotal) / Convert.ToDouble(Line.Qty.Value), 2);
+                ILine.UnitCost = Math.Round(Convert.ToDouble(Line.DiscountedTotal) / Line.Qty.Value, 2);
                 // A consignment GRV fills only the consignment quantities and leaves OH at zero,
                 // and a non-consignment GRV does the reverse, so ProcessIBTLines deducts from just
                 // one stock pool per imported line.
-                ILine.ConsOHAvailable = SupplierGRV.IsConsignment == true ? Convert.ToDouble(Line.Qty.Value) : 0;
-                ILine.ConsTransQty = SupplierGRV.IsConsignment == true ? Convert.ToDouble(Line.Qty.Value) : 0;
+                ILine.ConsOHAvailable = SupplierGRV.IsConsignment == true ? Line.Qty.Value : 0;
+                ILine.ConsTransQty = SupplierGRV.IsConsignment == true ? Line.Qty.Value : 0;
                 ILine.MarkUpPerc = 0.00;
                 // Markup total and line total are both unit cost times quantity with a 0% markup,
                 // so 33.33 x 3 gives 99.99, not the GRV's 100.00.
-                ILine.MarkUpTotal = ILine.UnitCost * Convert.ToDouble(Line.Qty.Value);
+                ILine.MarkUpTotal = ILine.UnitCost * Line.Qty.Value;
                 ILine.SerialItem = false;
-                ILine.OHAvailable = SupplierGRV.IsConsignment == false ? Convert.ToDouble(Line.Qty.Value) : 0;
-                ILine.OHTransQty = SupplierGRV.IsConsignment == false ? Convert.ToDouble(Line.Qty.Value) : 0;
+                ILine.OHAvailable = SupplierGRV.IsConsignment == false ? Line.Qty.Value : 0;
+                ILine.OHTransQty = SupplierGRV.IsConsignment == false ? Line.Qty.Value : 0;
                 ILine.SerailNumber = "";
                 ILine.Warehouse = Line.Warehouse;
-                ILine.Total = ILine.UnitCost * Convert.ToDouble(Line.Qty.Value);
+                ILine.Total = ILine.UnitCost * Line.Qty.Value;
                 ILine.TAX = Line.TAX;
                 ILine.IsAlias = Line.IsAlias;
                 ILine.Colour = Line.Colour;

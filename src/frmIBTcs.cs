@@ -50,7 +50,7 @@ namespace NorvoNor
         /// bSaved decides whether closing asks to cancel and release the pool number.
         /// FirearmsToDispatch is set from the serial items of a loaded transfer.
         /// </summary>
-        bool bSaved = false, FirearmsToDispatch = false, IsFirearms = false;
+        bool bSaved = false, FirearmsToDispatch = false;
 
         string BranchCode = "NA";
         public bool UseAddress2 = false;
@@ -135,8 +135,8 @@ namespace NorvoNor
             else
             {
                 btnSave.Visible = false;
-                ExcistingIBT(IWTNumber);
-                // A number that loads no transfer closes the screen; ExcistingIBT has said why.
+                ExistingIBT(IWTNumber);
+                // A number that loads no transfer closes the screen; ExistingIBT has said why.
                 if (IBTH == null)
                 {
                     Close();
@@ -173,13 +173,11 @@ namespace NorvoNor
                 // "IBT0042,3" gives IWTNumber "IBT0042" and PoolField 3. PoolField is kept so the
                 // same number can be handed back to the pool if the transfer is abandoned.
                 string[] tmpSplit = IWTNumber.Split(',');
-                IWTNumber = tmpSplit[0].ToString();
-                PoolField = Convert.ToInt32(tmpSplit[1].ToString());
+                IWTNumber = tmpSplit[0];
+                PoolField = Convert.ToInt32(tmpSplit[1]);
 
-                IBTH = new TransfersIBTHeader();
                 // The header is created through the binding source so the bound editors edit the
-                // same object. IBTH is then pointed at Current, and the object built on the line
-                // above is discarded.
+                // same object. IBTH is then pointed at Current.
                 bsTransfersIBTHeader.AddNew();
                 IBTH = (TransfersIBTHeader)bsTransfersIBTHeader.Current;
                 // Every text field starts as "" and the code fields start as "NA", so later
@@ -217,17 +215,15 @@ namespace NorvoNor
 
                 if (IsFromTRequest)
                 {
-                    TransferRequestHeader TRH = new TransferRequestHeader();
                     // A fresh context is used to read the request, so its header and lines come
                     // from the database as they are now.
                     TDB = new TransfersDataContext();
-                    TRH = TDB.TransferRequestHeaders.Where(x => (x.TRNumber == TransferRequestNumber) && (x.FromBranchCode == TransferRequestBranchCode)).FirstOrDefault();
+                    TransferRequestHeader TRH = TDB.TransferRequestHeaders.Where(x => (x.TRNumber == TransferRequestNumber) && (x.FromBranchCode == TransferRequestBranchCode)).FirstOrDefault();
 
                     // Filling OrderNumber with the request number also hides btnCreateIBOrder in
                     // SetStatus, because that button needs an empty OrderNumber.
                     IBTH.OrderNumber = TransferRequestNumber;
                     IBTH.IsFromTRequest = true;
-                    Cust = new Customer();
                     // The requesting branch is looked up as a customer whose RefNo equals the
                     // branch code. Its address, VAT and consignment settings are copied onto the
                     // header.
@@ -250,10 +246,9 @@ namespace NorvoNor
                     btnSave.Enabled = true;
                     ISL.Visible = true;
 
-                    List<TransferRequestLine> TRLines = new List<TransferRequestLine>();
                     // Lines are matched on both the request number and the requesting branch,
                     // because request numbers are only unique per branch.
-                    TRLines = TDB.TransferRequestLines.Where(x => (x.TRNumber == TransferRequestNumber) && (x.BranchCode == TRH.FromBranchCode)).ToList();
+                    List<TransferRequestLine> TRLines = TDB.TransferRequestLines.Where(x => (x.TRNumber == TransferRequestNumber) && (x.BranchCode == TRH.FromBranchCode)).ToList();
                     foreach (var fILine in TRLines)
                     {
                         // The on-hand and consignment quantities always come from the user's
@@ -272,8 +267,7 @@ namespace NorvoNor
                         }
                         else
                         {
-                            List<LookupLists.BranchDivision> BWHList = new List<LookupLists.BranchDivision>();
-                            BWHList = LookupLists.GetDivisionsByBranchList(DefaultBranchCode);
+                            List<LookupLists.BranchDivision> BWHList = LookupLists.GetDivisionsByBranchList(DefaultBranchCode);
                             foreach (var wRow in BWHList)
                             {
                                 bOK = InventoryDLLINQ.IsItemInWarehouse(fILine.PartNumber, wRow.Warehouse.Trim().ToUpper());
@@ -293,9 +287,8 @@ namespace NorvoNor
                         {
                             for (var nqty = 0; nqty < fILine.QTyRequest; nqty++)
                             {
-                                TransfersIBTLine nILine = new TransfersIBTLine();
                                 bsTransfersIBTLines.AddNew();
-                                nILine = (TransfersIBTLine)bsTransfersIBTLines.Current;
+                                TransfersIBTLine nILine = (TransfersIBTLine)bsTransfersIBTLines.Current;
                                 nILine.IBTNumber = IWTNumber;
                                 nILine.PartNumber = fILine.PartNumber;
                                 nILine.Description = fILine.Description;
@@ -310,7 +303,7 @@ namespace NorvoNor
                                 nILine.SerailNumber = "";
                                 nILine.Warehouse = fILine.Warehouse;
                                 nILine.Total = fILine.Total / fILine.QTyRequest;
-                                nILine.TAX = (double)fILine.TAX;
+                                nILine.TAX = fILine.TAX;
                                 nILine.CreditQty = 0;
                                 if (InventoryDLLINQ.IsSerialInvItem(fILine.PartNumber))
                                 {
@@ -322,9 +315,8 @@ namespace NorvoNor
                         }
                         else
                         {
-                            TransfersIBTLine nILine = new TransfersIBTLine();
                             bsTransfersIBTLines.AddNew();
-                            nILine = (TransfersIBTLine)bsTransfersIBTLines.Current;
+                            TransfersIBTLine nILine = (TransfersIBTLine)bsTransfersIBTLines.Current;
                             nILine.IBTNumber = IWTNumber;
                             nILine.PartNumber = fILine.PartNumber;
                             nILine.Description = fILine.Description;
@@ -339,7 +331,7 @@ namespace NorvoNor
                             nILine.SerailNumber = "";
                             nILine.Warehouse = fILine.Warehouse;
                             nILine.Total = fILine.Total;
-                            nILine.TAX = (double)fILine.TAX;
+                            nILine.TAX = fILine.TAX;
                             nILine.CreditQty = 0;
                             if (InventoryDLLINQ.IsSerialInvItem(fILine.PartNumber))
                             {
@@ -387,7 +379,6 @@ namespace NorvoNor
 
         private bool SerialNumberRequired()
         {
-            bool bRequired = false;
             List<TransfersIBTLine> TILines = bsTransfersIBTLines.List.OfType<TransfersIBTLine>().ToList();
             foreach (var TransferLine in TILines)
             {
@@ -395,17 +386,17 @@ namespace NorvoNor
                 // it. A null SerailNumber is not expected here, because every line created in
                 // NewIBT starts with "" or "REQUIRED".
                 if (TransferLine.SerailNumber.Contains("REQUIRED"))
-                    return bRequired = true;
+                    return true;
             }
-            return bRequired;
+            return false;
         }
 
-        private void ExcistingIBT(string IWTNumber)
+        private void ExistingIBT(string IBTNumber)
         {
             try
             {
                 IBTH = new TransfersIBTHeader();
-                IBTH = TDB.TransfersIBTHeaders.Where(x => x.IBTNumber == IWTNumber).FirstOrDefault();
+                IBTH = TDB.TransfersIBTHeaders.Where(x => x.IBTNumber == IBTNumber).FirstOrDefault();
                 bsTransfersIBTHeader.DataSource = IBTH;
                 IBTH = (TransfersIBTHeader)bsTransfersIBTHeader.Current;
 
@@ -434,27 +425,25 @@ namespace NorvoNor
                 // it or release its number.
                 bSaved = true;
 
-                IBTLines = new List<TransfersIBTLine>();
-                IBTLines = TDB.TransfersIBTLines.Where(x => x.IBTNumber == IWTNumber).ToList();
+                IBTLines = TDB.TransfersIBTLines.Where(x => x.IBTNumber == IBTNumber).ToList();
                 bsTransfersIBTLines.DataSource = IBTLines;
 
-                IBTSerialItem = new List<TransfersIBTSerialNumber>();
-                IBTSerialItem = TDB.TransfersIBTSerialNumbers.Where(x => x.IBTNumber == IWTNumber).ToList();
+                IBTSerialItem = TDB.TransfersIBTSerialNumbers.Where(x => x.IBTNumber == IBTNumber).ToList();
                 bsTransfersIBTSerialNumber.DataSource = IBTSerialItem;
-                int nFC = 0, ntodispatch=0;
-                foreach (var FOne in IBTSerialItem)
+                int nFirearms = 0, nToDispatch = 0;
+                foreach (var SerialLine in IBTSerialItem)
                 {
-                    // nFC counts firearm serial items. ntodispatch counts the undispatched firearms.
-                    nFC = nFC + (FOne.IsFirearm ? 1 : 0);
-                    ntodispatch = ntodispatch + (FOne.IsFirearm && !FOne.Dispatched ? 1 : 0);
+                    // nFirearms counts firearm serial items, nToDispatch the undispatched firearms.
+                    nFirearms = nFirearms + (SerialLine.IsFirearm ? 1 : 0);
+                    nToDispatch = nToDispatch + (SerialLine.IsFirearm && !SerialLine.Dispatched ? 1 : 0);
                 }
                 // The warning label and FirearmsToDispatch are set together. Both are true only
                 // when at least one firearm is not dispatched.
-                FirearmsToDispatch = lblFANotDispatched.Visible = (nFC > 0 && ntodispatch > 0);
+                FirearmsToDispatch = lblFANotDispatched.Visible = (nFirearms > 0 && nToDispatch > 0);
                 // With firearms present and all dispatched, the button switches to viewing mode.
                 // With no firearms it is hidden by the next line, whatever its text.
-                btnDispatchAll.Text = FirearmsToDispatch ? "Dispatch All" : nFC > 0 ? "View Dispatched" : "Dispatch All";
-                btnDispatchAll.Visible = nFC > 0;
+                btnDispatchAll.Text = FirearmsToDispatch ? "Dispatch All" : nFirearms > 0 ? "View Dispatched" : "Dispatch All";
+                btnDispatchAll.Visible = nFirearms > 0;
 
                 if (IBTH.IsSaved && !IBTH.TransactionClosed)
                 {
@@ -477,7 +466,7 @@ namespace NorvoNor
             }
             catch (Exception ex)
             {
-                XtraMessageBox.Show(ex.Message, "IBT " + IWTNumber, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(ex.Message, "IBT " + IBTNumber, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
