@@ -7,8 +7,6 @@
  * stored request and then calls ExistingTransfer again, so SetButtons can rebuild the button set
  * from the reloaded header flags.
  */
-#region
-
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -29,8 +27,6 @@ using static MelvinixDataLib.InventoryDLLINQ;
 using static MelvinixDataLib.SupplierLINQ;
 using static MelvinixDataLib.Users;
 using MelvinixPrinting.Classes;
-
-#endregion
 
 namespace NorvoNor;
 
@@ -136,7 +132,7 @@ public class frmTransferRequest : XtraForm
         btnSave.Visible = !TRH.Cancelled && IsNewTR;
         btnCancel.Visible = !TRH.Cancelled && IsNewTR == false && !TRH.Completed;
         btnOpenIBT.Visible = TRH.IBTCreated;
-        gridVLineItems.OptionsBehavior.ReadOnly = TRH.Closed ? true : false;
+        gridVLineItems.OptionsBehavior.ReadOnly = TRH.Closed;
         colDelete.Visible = !TRH.Cancelled && !TRH.Closed;
     }
 
@@ -154,11 +150,10 @@ public class frmTransferRequest : XtraForm
                 TRNumber = NumberPool.GetNextItemNumber(NumberPool.NumberType.TransferRequest);
                 Thread.Sleep(500);
                 var vNumber = TRNumber.Split(',');
-                TRNumber = vNumber[0].ToString();
-                PoolField = Convert.ToInt32(vNumber[1].ToString());
+                TRNumber = vNumber[0];
+                PoolField = Convert.ToInt32(vNumber[1]);
 
                 TDB.Reset();
-                TRH = new TransferRequestHeader();
                 // AddNew creates the bound header object; TRH then points at that same object, so
                 // the field settings below show straight away in the bound text boxes.
                 bsTransferRequestHeader.AddNew();
@@ -220,7 +215,6 @@ public class frmTransferRequest : XtraForm
             bsTransferRequestLine.Clear();
 
             TDB.Reset();
-            TRH = new TransferRequestHeader();
             TRH = (TransferRequestHeader)bsTransferRequestHeader.Current;
             TRH = TDB.GetTransferRequestTrimmed(TRNumber, RequestingBranchCode);
             if (TRH != null)
@@ -229,7 +223,6 @@ public class frmTransferRequest : XtraForm
                 Completed = TRH.Completed;
                 Closed = TRH.Closed;
                 Cancelled = TRH.Cancelled;
-                TRLines = new List<TransferRequestLine>();
                 TRLines = TDB.GetTransferRequestLinesTrimmed(TRNumber, RequestingBranchCode);
                 // Binding the list replaces any rows from scanning; the totals shown are the ones
                 // stored with the header.
@@ -261,7 +254,6 @@ public class frmTransferRequest : XtraForm
             // them applies to the next scan.
             ISL.CustVatable = true;
             ISL.IsWholesale = false;
-            ISCLine = new ItemScannedLine();
             ISCLine = ISL.ISCLine;
             AddNewLine(ISCLine);
             ISL.txtScanLine.Enabled = true;
@@ -318,9 +310,9 @@ public class frmTransferRequest : XtraForm
                 var vCons = InventoryDL.GetInventoryWHOHQtyCons(Line.ItemCode, UserDefaultWH.Trim().ToUpper());
                 if (vOH <= 0 && vCons <= 0)
                 {
-                    var vOH1 = InventoryDL.GetInventoryWHOHQty(Line.ItemCode, Line.ItemWarehouse.Trim().ToUpper());
-                    var vCons1 = InventoryDL.GetInventoryWHOHQtyCons(Line.ItemCode, Line.ItemWarehouse.Trim().ToUpper());
-                    if (vOH1 <= 0 && vCons1 <= 0) Line.ItemWarehouse = UserDefaultWH.Trim().ToUpper();
+                    var vScannedOH = InventoryDL.GetInventoryWHOHQty(Line.ItemCode, Line.ItemWarehouse.Trim().ToUpper());
+                    var vScannedCons = InventoryDL.GetInventoryWHOHQtyCons(Line.ItemCode, Line.ItemWarehouse.Trim().ToUpper());
+                    if (vScannedOH <= 0 && vScannedCons <= 0) Line.ItemWarehouse = UserDefaultWH.Trim().ToUpper();
                 }
                 else
                 {
@@ -331,7 +323,6 @@ public class frmTransferRequest : XtraForm
 
         if (Line.NotTally)
         {
-            TRLine = new TransferRequestLine();
             bsTransferRequestLine.AddNew();
             TRLine = (TransferRequestLine)bsTransferRequestLine.Current;
 
@@ -358,26 +349,20 @@ public class frmTransferRequest : XtraForm
         }
         else
         {
-            var vSearchTRLLine = bsTransferRequestLine.List.OfType<TransferRequestLine>().ToList().Find(f =>
-            {
-                var t = f.PartNumber == Line.ItemCode;
-                return t;
-            });
+            var vSearchTRLine = bsTransferRequestLine.List.OfType<TransferRequestLine>().ToList().Find(f => f.PartNumber == Line.ItemCode);
 
-            var vRowIndex = bsTransferRequestLine.IndexOf(vSearchTRLLine);
+            var vRowIndex = bsTransferRequestLine.IndexOf(vSearchTRLine);
             if (vRowIndex > -1 && vSerial == false)
             {
                 bsTransferRequestLine.Position = vRowIndex;
-                TRLine = new TransferRequestLine();
                 TRLine = (TransferRequestLine)bsTransferRequestLine.Current;
                 TRLine.QTyRequest = TRLine.QTyRequest + 1;
                 TRLine.Total = Line.LRCost == 0
-                    ? Math.Round(Convert.ToDouble(Line.SDCost * TRLine.QTyRequest), 2)
-                    : Math.Round(Convert.ToDouble(Line.LRCost * TRLine.QTyRequest), 2);
+                    ? Math.Round(Line.SDCost * TRLine.QTyRequest, 2)
+                    : Math.Round(Line.LRCost * TRLine.QTyRequest, 2);
             }
             else
             {
-                TRLine = new TransferRequestLine();
                 bsTransferRequestLine.AddNew();
                 TRLine = (TransferRequestLine)bsTransferRequestLine.Current;
 
@@ -415,7 +400,7 @@ public class frmTransferRequest : XtraForm
         {
             var vList = bsTransferRequestLine.List.OfType<TransferRequestLine>().ToList();
             double val = 0;
-            foreach (var item in vList) val += Convert.ToDouble(item.Total);
+            foreach (var item in vList) val += item.Total;
             TRH.Exclusive = Math.Round(val, 2);
             gridVLineItems.UpdateTotalSummary();
         }
@@ -433,7 +418,7 @@ public class frmTransferRequest : XtraForm
         double val = 0;
         foreach (var item in vList)
         {
-            var vTotal = Convert.ToDouble(item.QTyRequest) * Convert.ToDouble(item.UnitCost);
+            var vTotal = item.QTyRequest * item.UnitCost;
             val += vTotal;
         }
 
@@ -492,7 +477,6 @@ public class frmTransferRequest : XtraForm
             var vSupp = PubClass.SUPId;
             if (vSupp != 0)
             {
-                ThisSupp = new SupplierHeaderInfo();
                 ThisSupp = SupplierLINQ.GetSupplierHeaderInfoByID(vSupp);
                 if (ThisSupp != null)
                 {
@@ -582,11 +566,10 @@ public class frmTransferRequest : XtraForm
         try
         {
             bsTransferRequestLine.EndEdit();
-            var PODetailsList = bsTransferRequestLine.List.OfType<TransferRequestLine>().ToList();
+            var vLines = bsTransferRequestLine.List.OfType<TransferRequestLine>().ToList();
 
-            foreach (var item in PODetailsList)
+            foreach (var item in vLines)
             {
-                TRLine = new TransferRequestLine();
                 TRLine = item;
                 if (TDB.TransferRequestLineExists(TRLine.ID, TRH.TRNumber, RequestingBranchCode) == false)
                 {
@@ -599,7 +582,7 @@ public class frmTransferRequest : XtraForm
         }
         catch (Exception ex)
         {
-            XtraMessageBox.Show((ex.InnerException ?? ex).Message.ToString(), "Transfer Request", MessageBoxButtons.OK,
+            XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Transfer Request", MessageBoxButtons.OK,
                 MessageBoxIcon.Error);
             return false;
         }
@@ -642,7 +625,7 @@ public class frmTransferRequest : XtraForm
         }
         catch (Exception ex)
         {
-            XtraMessageBox.Show((ex.InnerException ?? ex).Message.ToString(), "Transfer Request", MessageBoxButtons.OK,
+            XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Transfer Request", MessageBoxButtons.OK,
                 MessageBoxIcon.Error);
         }
     }
@@ -724,13 +707,12 @@ public class frmTransferRequest : XtraForm
     private void gridVLineItems_CellValueChanged(object sender, CellValueChangedEventArgs e)
     {
         var vHandle = e.RowHandle;
-        var vCol = e.Column.ColumnHandle;
         if (e.Column.ColumnHandle == colQuantity.ColumnHandle)
         {
-            var vUnitCost =
+            var vTotal =
                 Convert.ToDouble(gridVLineItems.GetRowCellValue(vHandle, "QTyRequest")) *
                 Convert.ToDouble(gridVLineItems.GetRowCellValue(vHandle, "UnitCost"));
-            gridVLineItems.SetRowCellValue(vHandle, "Total", vUnitCost);
+            gridVLineItems.SetRowCellValue(vHandle, "Total", vTotal);
             CalcTotals();
         }
     }
