@@ -269,7 +269,7 @@ namespace NorvoNor
                 { RefreshList(); }
                 else
                 {
-                    XtraMessageBox.Show(this, "Every IBT sent " + 3
+                    XtraMessageBox.Show(this, "Every IBT sent " + NorvoNor.Data.TransferListStore.NotReceivedAfterDays
                                                + " or more days ago has been received by its branch.",
                         "IBTs not received", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -280,12 +280,12 @@ namespace NorvoNor
             // defaults.
             if (_kind != NorvoNor.Data.TransferListKind.Ibt) ShowKind(NorvoNor.Data.TransferListKind.Ibt);
             // All four editors are set under _loading so that only the single RefreshList below
-            // queries the store. The 90-day start goes well past the 3-day threshold, and the
-            // status is chosen by its text.
+            // queries the store. The look-back start goes well past the not-received threshold,
+            // and the status is chosen by its text.
             _loading = true;
             try
             {
-                dteFrom.DateTime = DateTime.Today.AddDays(-90);
+                dteFrom.DateTime = DateTime.Today.AddDays(-NorvoNor.Data.TransferListStore.NotReceivedLookBackDays);
                 dteTo.DateTime = DateTime.Today;
                 cboParty.EditValue = AnyItem;
                 cboStatus.EditValue = "Not received";
@@ -363,7 +363,7 @@ namespace NorvoNor
                 cboParty.EditValue = AnyItem;
 
                 // The highlighting of a finalized IBT belongs to the inter-branch view only.
-                grdTransfers.MainView = (kind == NorvoNor.Data.TransferListKind.Iwt ? (DevExpress.XtraGrid.Views.Base.BaseView)gvIwts
+                grdTransfers.MainView = (kind == NorvoNor.Data.TransferListKind.Iwt ? gvIwts
                                         : kind == NorvoNor.Data.TransferListKind.Ibt ? gvIbts
                                         : gvRequests);
                 // The title also names the export file: bbiExport strips "Transfers - ", so

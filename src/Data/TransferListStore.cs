@@ -23,8 +23,8 @@ namespace NorvoNor.Data
     public sealed class TransferListStore : IDisposable
     {
         /// <summary>
-        /// Used here only in the wording of NotReceivedSummary; it plays no part in any filter in
-        /// this class.
+        /// Days after which a sent IBT counts as not received (IbtRow.NotReceived); the summaries
+        /// name it in their wording.
         /// </summary>
         public const int NotReceivedAfterDays = 3;
         /// <summary>
@@ -48,7 +48,7 @@ namespace NorvoNor.Data
             // Blank customer numbers are dropped and the rest are grouped on the trimmed number,
             // so entries that differ only by padding merge into one party named after the first
             // entry in its group.
-            var customers = IBTIWT.GetIBTCustList()
+            return IBTIWT.GetIBTCustList()
                 .Where(c => !string.IsNullOrWhiteSpace(c.CustNumber))
                 .GroupBy(c => c.CustNumber.Trim())
                 .Select(g => new TransferParty
@@ -58,8 +58,6 @@ namespace NorvoNor.Data
                 })
                 .OrderBy(p => p.Name)
                 .ToList();
-
-            return customers;
         }
 
         /// <summary>Distinct branches with existing transfer requests, ordered by name.</summary>
