@@ -51,8 +51,6 @@ namespace NorvoNor.UserControls
             DTP.Dock = DockStyle.Fill;
             pnlDTP.Controls.Add(DTP);
 
-            Clist = new List<IBTCust>();
-
             Clist = IBTCust.GetIBTCustList();
 
             bsIBTCust.DataSource = Clist;
@@ -110,14 +108,13 @@ namespace NorvoNor.UserControls
             {
                 try
                 {
-                    IBTHead = new List<IBTHeaderItem>();
                     // Assigning a new list replaces the one cleared in btnGetIBT_Click. The
                     // binding source gets it only when the worker completes.
                     IBTHead = NorvoNor.Classes.IBTIWT.IBTHeaderItem.GetIBTList(DateFrom, DateTo, ByDate, AllCustomers, SelectedCustomerNumber);
                 }
                 catch (Exception e1)
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(e1.Message.ToString(), "Item Merge",
+                    DevExpress.XtraEditors.XtraMessageBox.Show(e1.Message, "Item Merge",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
             }
@@ -194,7 +191,7 @@ namespace NorvoNor.UserControls
 
         private void Counter(string Counted)
         {
-            lblCount.Text = Counted; ;
+            lblCount.Text = Counted;
         }
 
         private void PBValue(int PBValue)
@@ -311,7 +308,7 @@ namespace NorvoNor.UserControls
                 }
                 catch (Exception e1)
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(e1.Message.ToString(), "PO Anaysis",
+                    DevExpress.XtraEditors.XtraMessageBox.Show(e1.Message, "PO Anaysis",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
             }
@@ -330,13 +327,11 @@ namespace NorvoNor.UserControls
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            GenPrinting.ReportParameters reportParameters = new GenPrinting.ReportParameters();
-            reportParameters = GenPrinting.GetReportParameters(false);
+            GenPrinting.ReportParameters reportParameters = GenPrinting.GetReportParameters(false);
 
-            GenPrinting.ReportCustomer reportCustomer = new GenPrinting.ReportCustomer();
             // The report header uses the last customer picked in the lookup, whether or not All is
             // checked.
-            reportCustomer = GenPrinting.GetReportCustomer(SelectedCustomerNumber);
+            GenPrinting.ReportCustomer reportCustomer = GenPrinting.GetReportCustomer(SelectedCustomerNumber);
 
             rptIBTs rpt = new rptIBTs();
             // Prints the list from the last fetch, not the grid's current filtering or sort order.

@@ -69,12 +69,12 @@ namespace NorvoNor.UserControls
         {
 
             // The row comes from SelectedRow, which the focus and click handlers keep current.
-            object s = gvIWT.GetRowCellValue(SelectedRow, "IWTNumber");
+            object IWTNo = gvIWT.GetRowCellValue(SelectedRow, "IWTNumber");
 
             // Opened modally as an existing transfer, so this panel waits until the form closes.
             frmIWT f = new frmIWT();
             f.IsNew = false;
-            f.IWTNumber = s.ToString();
+            f.IWTNumber = IWTNo.ToString();
             f.ShowDialog();
             f.Dispose();
         }

@@ -269,9 +269,9 @@ namespace NorvoNor.UserControls
             this.gvTR.OptionsView.ShowGroupPanel = false;
             this.gvTR.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colFromBranchCode, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.gvTR.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvIBT_FocusedRowChanged);
-            this.gvTR.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvIBT_RowClick);
-            this.gvTR.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvIBT_RowCellClick);
+            this.gvTR.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gvTR_FocusedRowChanged);
+            this.gvTR.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvTR_RowClick);
+            this.gvTR.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvTR_RowCellClick);
             // 
             // colID
             // 

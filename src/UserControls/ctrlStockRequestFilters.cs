@@ -15,8 +15,8 @@ namespace NorvoNor.UserControls
         #region Private Members
         ctrDTPicker DTP = new ctrDTPicker();
         TransfersDataContext TDB = new TransfersDataContext();
-        int SelectedRow = new int();
-        int SelectedDetailRow = new int();
+        int SelectedRow;
+        int SelectedDetailRow;
         DevExpress.XtraGrid.Views.Grid.GridView DetailView;
         string selectedPartNumber = "";
         #endregion
@@ -59,18 +59,18 @@ namespace NorvoNor.UserControls
 
       
 
-        private void gvIBT_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        private void gvTR_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             SelectedRow = e.FocusedRowHandle;
         }
 
 
-        private void gvIBT_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
+        private void gvTR_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
         {
             SelectedRow = e.RowHandle;
         }
 
-        private void gvIBT_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
+        private void gvTR_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
         {
             SelectedRow = e.RowHandle;
         }
@@ -85,28 +85,27 @@ namespace NorvoNor.UserControls
             object BCode = gvTR.GetRowCellValue(SelectedRow, "FromBranchCode");
 
            
-            frmTransferRequest AddForm = new frmTransferRequest();
-            AddForm.IsNewTR = false;
-            AddForm.TRNumber = TRNum.ToString();
-            AddForm.RequestingBranchCode = BCode.ToString();
-            AddForm.ShowDialog();
-            AddForm.Dispose();
+            frmTransferRequest RequestForm = new frmTransferRequest();
+            RequestForm.IsNewTR = false;
+            RequestForm.TRNumber = TRNum.ToString();
+            RequestForm.RequestingBranchCode = BCode.ToString();
+            RequestForm.ShowDialog();
+            RequestForm.Dispose();
 
         }
 
         private void gvDetail_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
-            // This local hides the SelectedRow field, so focus changes in the detail view leave
-            // the header selection as it was.
-            int SelectedRow = view.FocusedRowHandle;
+            // Focus changes in the detail view leave the header selection (SelectedRow) as it was.
+            int DetailRow = view.FocusedRowHandle;
 
             // A group row has no TransferRequestLine behind it, and an invalid handle (as set in
             // gcTR_FocusedViewChanged, or after the last line goes) has no row at all, so the
             // cast below would give null.
-            if (gvDetail.IsGroupRow(SelectedRow) || !view.IsValidRowHandle(SelectedRow)) { return; }
+            if (gvDetail.IsGroupRow(DetailRow) || !view.IsValidRowHandle(DetailRow)) { return; }
 
-            var SelectRow = view.GetRow(SelectedRow);
+            var SelectRow = view.GetRow(DetailRow);
            
             selectedPartNumber = (SelectRow as TransferRequestLine).PartNumber;
 
