@@ -89,7 +89,7 @@ INSERT INTO GRVLines (GRVNumber, PartNumber, Description, Warehouse, Qty, UnitCo
  ('DBNGRV00002', 'RAD200', 'Two-way radio X1', 'DBN01', 1, 1200, 1200, 15, 0, 'NA', 'NA', 'NA', 'RX1-0005'),
  ('DBNGRV00002', 'BAG100', 'Hiking backpack 40L', 'DBN01', 2, 450, 900, 15, 0, 'NA', 'NA', 'NA', '');
 
--- Purchase orders (issue 7's tables) made from JHB's IBTs: JHBIBT00001 and JHBIBT00004 received
+-- Purchase orders made from JHB's IBTs: JHBIBT00001 and JHBIBT00004 received
 -- (GRVs above), JHBIBT00005 ordered but not received yet.
 INSERT INTO PurchaseOrderHeader (PONumber, PODate, SupplierNumber, SupplierName, IBTNumber, Warehouse, UserName, Total, Received, Cancelled) VALUES
  ('DBNPO00001', datetime('now', 'localtime', '-39 days'), 'SUPJHB', 'Demo Outdoor Johannesburg', 'JHBIBT00001', 'DBN01', 'sipho', 2250, 1, 0),
