@@ -260,8 +260,7 @@ namespace NorvoNor.UserControls
                             // for a PO raised against this IBT number.
                             if (item.OrderNumber.Length < 5)
                             {
-                                bool IsPOCreated = false;
-                                IsPOCreated = clsPurchaseOrder.ISPOCreatedonIBTNumber(Branchconstr, supplierNo, item.IBTNumber, out PONumber);
+                                bool IsPOCreated = clsPurchaseOrder.ISPOCreatedonIBTNumber(Branchconstr, supplierNo, item.IBTNumber, out PONumber);
                                 if (IsPOCreated == true)
                                 {
                                     // ExecuteCommand turns the {0} and {1} placeholders into SQL
@@ -280,9 +279,8 @@ namespace NorvoNor.UserControls
                             // received.
                             if (item.BranchGRV == false && PONumber != "NA")
                             {
-                                bool IsGRVCreated = false;
                                 string GRVNumber = "NA";
-                                IsGRVCreated = clsPurchaseOrder.ISGRVCreatedOnIBTNumber(Branchconstr, supplierNo, PONumber, out GRVNumber);
+                                bool IsGRVCreated = clsPurchaseOrder.ISGRVCreatedOnIBTNumber(Branchconstr, supplierNo, PONumber, out GRVNumber);
                                 if (IsGRVCreated == true)
                                 {
                                     // The GRV number and the BranchGRV flag are written together,
